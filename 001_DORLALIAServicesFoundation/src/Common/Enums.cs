@@ -62,7 +62,9 @@ namespace DORLALIA.Services.Foundation.Common
         HolidayNonProductive = 21,
         Meetings = 22,
         CompensationLeave = 23,
-        LongTermSick = 24
+        LongTermSick = 24,
+        ShortLeave = 25,
+        SpecialLeave = 26
     }
 
     [TypeScriptEnum]
@@ -177,6 +179,11 @@ namespace DORLALIA.Services.Foundation.Common
         /// 1440 is the number of minutes in a day, so each slot is one minute.
         /// </summary>
         public const int SlotsPerDay = 1440;
+        /// <summary>
+        /// A day's minutes run from 0 to 1440, the start and end of the day.
+        /// </summary>
+        public const int StartOfDayInMinutes = 0;
+        public const int EndOfDayInMinutes = 1440;
     }
 
     /// <summary>

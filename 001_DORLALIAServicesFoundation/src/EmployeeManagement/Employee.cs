@@ -168,4 +168,70 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             this.vacationBalance = vacationBalance;
         }
     }
+
+    /// <summary>
+    /// An employee as scheduling, T&amp;A and shift exchange see one: the payroll record, plus the pay
+    /// factors, meal waiver and shift limits that the payroll record does not hold.
+    /// </summary>
+    public class Employee : PayrollEmployee
+    {
+        private double? overtimeRate;
+        private double? hoursInDay;
+        private double? daysInWeek;
+        private double? daysInYear;
+        private bool? mealWaiver;
+        private double? maxShiftLength;
+        private byte? maxShiftPerWeek;
+
+        public double? OvertimeRate
+        {
+            get { return overtimeRate; }
+            set { overtimeRate = value; }
+        }
+
+        public double? HoursInDay
+        {
+            get { return hoursInDay; }
+            set { hoursInDay = value; }
+        }
+
+        public double? DaysInWeek
+        {
+            get { return daysInWeek; }
+            set { daysInWeek = value; }
+        }
+
+        public double? DaysInYear
+        {
+            get { return daysInYear; }
+            set { daysInYear = value; }
+        }
+
+        /// <summary>
+        /// Null means the employee takes the zone's meal rules.
+        /// </summary>
+        public bool? MealWaiver
+        {
+            get { return mealWaiver; }
+            set { mealWaiver = value; }
+        }
+
+        /// <summary>
+        /// In hours; null means no limit of the employee's own.
+        /// </summary>
+        public double? MaxShiftLength
+        {
+            get { return maxShiftLength; }
+            set { maxShiftLength = value; }
+        }
+
+        /// <summary>
+        /// Null means the zone's MaxShiftsPerWeek applies.
+        /// </summary>
+        public byte? MaxShiftPerWeek
+        {
+            get { return maxShiftPerWeek; }
+            set { maxShiftPerWeek = value; }
+        }
+    }
 }

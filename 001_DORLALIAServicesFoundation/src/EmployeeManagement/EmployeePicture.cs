@@ -1,5 +1,4 @@
 using T4TS;
-using DORLALIA.Services.Foundation.Common.Model;
 
 namespace DORLALIA.Services.Foundation.EmployeeManagement
 {

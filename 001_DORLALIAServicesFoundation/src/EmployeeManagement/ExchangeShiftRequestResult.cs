@@ -1,4 +1,3 @@
-using DORLALIA.Services.Foundation.Common.ESSResult;
 using System.Collections.Generic;
 using T4TS;
 

@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.Web;
 using T4TS;

@@ -710,7 +710,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                                         if (activities[i].ActivityID == paidBreakActivity || activities[i].ActivityID == unpaidBreakActivity)
                                         {
                                             breakActivityToRemove.Add(activities[i]);
-                                            if (systemOptions.TAExtendSide == TAExtendSide.Left)
+                                            if (systemOptions.TAExtendSide == Side.Left)
                                             {
                                                 if (i - 1 > 0)
                                                 {
@@ -910,7 +910,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                                         else if (absent.Start == absent.End)
                                         {
                                             EmployeeActivity cutAtEnd = null;
-                                            if (systemOptions.TAExtendSide == TAExtendSide.Left)
+                                            if (systemOptions.TAExtendSide == Side.Left)
                                             {
                                                 cutAtEnd = scheduleEA.LastOrDefault(ea => ea.Start.TotalMinutes < absent.ScheduledStart.Value);
                                                 if (cutAtEnd == null)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using T4TS;
-using DORLALIA.Services.Foundation.Base.DBManager;
 using DORLALIA.Services.Foundation.Common;
 
 namespace DORLALIA.Services.Foundation.Scheduling

@@ -1,6 +1,3 @@
-using DORLALIA.Services.Foundation.Base.StoreHierarchies;
-using DORLALIA.Services.Foundation.Security;
-using DORLALIA.Services.Foundation.Utils;
 using System.Data.SqlClient;
 using T4TS;
 

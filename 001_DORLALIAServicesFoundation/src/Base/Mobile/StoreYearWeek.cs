@@ -1,4 +1,3 @@
-using DORLALIA.Services.Foundation.Base.Enum;
 using T4TS;
 
 namespace DORLALIA.Services.Foundation.Base.Mobile

@@ -1,4 +1,3 @@
-using DORLALIA.Services.Foundation.Base.Enum;
 using DORLALIA.Services.Foundation.Base.Users;
 using System;
 using T4TS;

@@ -1,4 +1,3 @@
-using DORLALIA.Services.Foundation.Utils;
 using T4TS;
 using DORLALIA.Services.Foundation.Common;
 using static DORLALIA.Services.Foundation.Common.WeekSelectionTypes;

@@ -1,8 +1,4 @@
-using DORLALIA.Services.Foundation.Base.IntelliChoice;
 using DORLALIA.Services.Foundation.Base.Security;
-using DORLALIA.Services.Foundation.Base.StoreHierarchies;
-using DORLALIA.Services.Foundation.Security;
-using DORLALIA.Services.Foundation.Utils;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
