@@ -1,0 +1,21 @@
+// Stand-in for Mono.Android's Java.Lang namespace (Android does not run here): the base object that
+// Android's managed peers derive from.
+using System;
+
+namespace Java.Lang
+{
+    public class Object : IDisposable
+    {
+        public IntPtr Handle { get; protected set; }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+}
