@@ -4,7 +4,7 @@ using Android.OS;
 
 namespace Android.App
 {
-    public class Activity : Android.Content.Context
+    public partial class Activity : Android.Content.Context
     {
         /// <summary>What Android calls when it creates the activity.</summary>
         protected virtual void OnCreate(Bundle savedInstanceState)

@@ -2,7 +2,7 @@
 namespace Android.Content
 {
     /// <summary>The app's context: the activity, or its application context.</summary>
-    public class Context : Java.Lang.Object
+    public partial class Context : Java.Lang.Object
     {
         public virtual Context ApplicationContext => this;
     }

@@ -4,7 +4,7 @@ using System;
 
 namespace Java.Lang
 {
-    public class Object : IDisposable
+    public partial class Object : IDisposable
     {
         public IntPtr Handle { get; protected set; }
 

@@ -130,7 +130,7 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     /// <summary>The activity that hosts a Forms application.</summary>
-    public class FormsAppCompatActivity : global::Android.App.Activity
+    public partial class FormsAppCompatActivity : global::Android.App.Activity
     {
         public Application Application { get; private set; }
 

@@ -271,7 +271,7 @@ namespace SyviVan.V2 {
                 Orientation=StackOrientation.Horizontal
             };
 
-            var saveButton = new Button() {
+            Button saveButton = new Button() {
                 Text = "Save",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 BackgroundColor = Color.FromHex("#ABE8FD"),

@@ -705,6 +705,7 @@ namespace DORLALIA.Services.Foundation.Base.Mobile
         public string TaskManagement_ProjectTasks { get; set; }
 
         public string Tasks_TotalPercentOfTasks { get; set; } 
+        public string Tasks_AvgStoreProjectedWorkEffort { get; set; }
 
         #endregion
 
