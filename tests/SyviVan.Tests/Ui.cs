@@ -26,4 +26,11 @@ namespace SyviVan.Tests
 
         public static void Click(View b) => ((IButtonController)b).SendClicked();
     }
+
+    /// <summary>A page's view model with one time to bind.</summary>
+    class Vm : BindableObject
+    {
+        public static readonly BindableProperty StartProperty = BindableProperty.Create("Start", typeof(TimeSpan?), typeof(Vm));
+        public TimeSpan? Start { get => (TimeSpan?)GetValue(StartProperty); set => SetValue(StartProperty, value); }
+    }
 }

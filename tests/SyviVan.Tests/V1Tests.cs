@@ -72,12 +72,6 @@ namespace SyviVan.Tests
             Assert.Equal(new TimeSpan?[] { null }, selected);
         }
 
-        class Vm : BindableObject
-        {
-            public static readonly BindableProperty StartProperty = BindableProperty.Create("Start", typeof(TimeSpan?), typeof(Vm));
-            public TimeSpan? Start { get => (TimeSpan?)GetValue(StartProperty); set => SetValue(StartProperty, value); }
-        }
-
         [Fact]
         public void Bound_Time_goes_both_ways()
         {

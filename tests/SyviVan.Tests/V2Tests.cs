@@ -75,6 +75,24 @@ namespace SyviVan.Tests
         }
 
         [Fact]
+        public void Bound_Time_takes_the_saved_time_back_and_keeps_following_the_view_model()
+        {
+            Ui.Culture("de-DE");
+            var (page, ts, _) = Make(null);
+            var vm = new Vm { Start = TimeSpan.Parse("9:00") };
+            ts.SetBinding(TimeSelector.TimeProperty, "Start");
+            ts.BindingContext = vm;
+            Assert.Equal("09:00", ts.Text);
+
+            var d = Open(page, ts);
+            Ui.Click(d.HourUp);
+            Ui.Click(d.Save);
+            Assert.Equal(TimeSpan.Parse("10:00"), vm.Start);
+            vm.Start = TimeSpan.Parse("5:00");
+            Assert.Equal("05:00", ts.Text);
+        }
+
+        [Fact]
         public void A_24_hour_culture_has_no_AMPM_and_takes_hours_as_typed()
         {
             Ui.Culture("de-DE");
@@ -144,7 +162,8 @@ namespace SyviVan.Tests
             (d.Hour.Text, d.Minute.Text, d.Half.SelectedIndex) = (h, m, half);
             Ui.Click(d.Save);
             Assert.Equal(expected == null ? null : TimeSpan.Parse(expected), ts.Time);
-            Assert.Equal("", expected == null ? ts.Text : "");
+            if (expected == null)
+                Assert.Equal("", ts.Text);
         }
 
         [Fact]

@@ -9,7 +9,7 @@ namespace SyviVan.V2 {
     /// AbsoluteLayout ancestor instead of taking keyboard input.
     /// </summary>
     public class TimeSelector : Entry {
-        public static readonly BindableProperty TimeProperty = BindableProperty.Create("Time", typeof(TimeSpan?), typeof(TimeSelector), null, BindingMode.OneWay, null,
+        public static readonly BindableProperty TimeProperty = BindableProperty.Create("Time", typeof(TimeSpan?), typeof(TimeSelector), null, BindingMode.TwoWay, null,
             propertyChanged: TimeChangedFromCode);
 
         public TimeSpan? Time {
@@ -193,7 +193,7 @@ namespace SyviVan.V2 {
                 }
             } else {
                 // In 12-hour mode 13 to 23 become 1 to 11 PM, 12 stays 12 PM, and 0 to 11 are AM,
-                // so midnight shows as hour 0.
+                // with midnight shown as 12 AM.
                 if (time != null) {
                     if (time.Value.Hours >= 12) {
                         if (time.Value.Hours > 12) {
@@ -203,7 +203,7 @@ namespace SyviVan.V2 {
                         }
                         ampmPicker.SelectedIndex = 1;
                     } else {
-                        hourEntry.Text = time.Value.Hours.ToString();
+                        hourEntry.Text = (time.Value.Hours == 0 ? 12 : time.Value.Hours).ToString();
                         ampmPicker.SelectedIndex = 0;
                     }
                     minuteEntry.Text = time.Value.Minutes.ToString("00");
@@ -299,7 +299,7 @@ namespace SyviVan.V2 {
 
             Grid.SetRow(sl, 3);
             Grid.SetColumn(sl, 0);
-            Grid.SetColumnSpan(sl, _24h ? 3 : 4);
+            Grid.SetColumnSpan(sl, _24h ? 2 : 3);
 
             grid.Children.Add(sl);
 

@@ -4,12 +4,13 @@ using Xamarin.Forms;
 
 namespace SyviVan.v1 {
     /// <summary>
-    /// Free-text time entry that parses its text on unfocus and raises TimeChangedEvent each time,
-    /// even when nothing changed.
+    /// Free-text time entry that parses its text on unfocus and raises TimeChangedEvent, unless the
+    /// text is still the one it shows (re-parsing that would lose the half the picker holds).
     /// </summary>
     class TimeEntry : Entry {
         public event EventHandler<TimeChangedEventArgs> TimeChangedEvent;
         public TimeSpan? Time { get;private set; }
+        string shown;
 
         public TimeEntry() {
             HorizontalOptions = LayoutOptions.FillAndExpand;
@@ -17,6 +18,7 @@ namespace SyviVan.v1 {
         }
 
         private void TimeEntry_Unfocused(object sender, FocusEventArgs e) {
+            if (this.Text == shown) return;
             ProcessTime();
             this.TimeChangedEvent?.Invoke(this, new TimeChangedEventArgs() { Time = this.Time });
         }
@@ -68,8 +70,8 @@ namespace SyviVan.v1 {
             }
             var date = DateTime.Today.Add(this.Time.Value);
             // The AM/PM designator is removed from the pattern because a separate picker shows it,
-            // so 15:00 shown as "3:00" loses its PM here.
-            this.Text = date.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.Replace("t", "").Replace("T", ""), CultureInfo.CurrentCulture);
+            // so 15:00 shows as "3:00" and its PM stays with the picker.
+            this.Text = shown = date.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.Replace("t", "").Replace("T", ""), CultureInfo.CurrentCulture);
         }
     }
 
