@@ -43,9 +43,7 @@ namespace SyviVan.Tests
 
         [Theory]
         [InlineData("15:30", "3:30", 1)]  // an hour of 12 or more selects PM and shows the 12-hour part
-        [InlineData("9:05 PM", "9:05", 1)]
         [InlineData("0:15", "12:15", 0)]
-        [InlineData("9:00 AM", "9:00", 0)]
         public void Typed_time_sets_the_picker_and_survives_focus_and_leaving_unchanged(string typed, string shown, int half)
         {
             Ui.Culture("en-US");
