@@ -118,7 +118,7 @@ namespace Foundation.Tests
             r.AddRate(3, null);
             Assert.Empty(raised);
             r.Rates = new Dictionary<int, double?>();
-            Assert.Single(raised);
+            Assert.Equal(new[] { "Rates" }, raised);
         }
     }
 }

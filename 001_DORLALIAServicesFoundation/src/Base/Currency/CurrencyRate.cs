@@ -33,7 +33,7 @@ namespace DORLALIA.Services.Foundation.Base.Currency
             {
                 rates = value;
                 if (PropertyChanged != null)
-                    PropertyChanged(this, new PropertyChangedEventArgs("Rate"));
+                    PropertyChanged(this, new PropertyChangedEventArgs("Rates"));
             }
         }
         #endregion
