@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Xml;
 using DORLALIA.Services.Foundation.Administration;
 using DORLALIA.Services.Foundation.AtAGlance;
@@ -35,27 +34,22 @@ namespace Foundation.Tests
         [Fact]
         public void DailyContentCollectsTasksEventsAndTargets()
         {
-            var saved = CultureInfo.CurrentCulture;
-            try
-            {
-                CultureInfo.CurrentCulture = new CultureInfo("en-US");
-                var info = new DailyContentInfo { Targets = new KPIDataRow(), EmployeeSales = new Dictionary<string, double> { { "Ann", 1234.6 } } };
-                info.Tasks.Add(new TaskInfo { Name = "Count stock" });
-                info.Events.Add(new EventInfo { Description = "Sale" });
-                info.Targets.Data.Add("Date", new KPIDataValue { TargetValue = DateTime.MinValue });
-                info.Targets.Data.Add("NS", new KPIDataValue { NumberFormat = NumberFormats.Number, Precision = 1, TargetValue = 1500.26 });
-                var kpis = new List<DashboardKPI> { new DashboardKPI(1, "NS", "Net sales") };
-                var week = new Dictionary<byte, DailyContentInfo> { { 2, info } };
+            using var scope = new CultureScope("en-US");
+            var info = new DailyContentInfo { Targets = new KPIDataRow(), EmployeeSales = new Dictionary<string, double> { { "Ann", 1234.6 } } };
+            info.Tasks.Add(new TaskInfo { Name = "Count stock" });
+            info.Events.Add(new EventInfo { Description = "Sale" });
+            info.Targets.Data.Add("Date", new KPIDataValue { TargetValue = DateTime.MinValue });
+            info.Targets.Data.Add("NS", new KPIDataValue { NumberFormat = NumberFormats.Number, Precision = 1, TargetValue = 1500.26 });
+            var kpis = new List<DashboardKPI> { new DashboardKPI(1, "NS", "Net sales") };
+            var week = new Dictionary<byte, DailyContentInfo> { { 2, info } };
 
-                var day = DailyContent.GetDailyContent(kpis, 2, week, true);
-                Assert.Equal(new[] { "Count stock" }, day.GetTasksAsString());
-                Assert.Equal(new[] { "Sale" }, day.GetEventsAsString());
-                Assert.Equal(("Net sales", "1,500.3"), (day.TargetValues.Single().Name, day.TargetValues.Single().FormattedValue));
-                Assert.Equal(("Ann", "$1,235"), (day.EmployeeTargetValues.Single().Name, day.EmployeeTargetValues.Single().FormattedValue));
-                Assert.Null(DailyContent.GetDailyContent(kpis, 2, week, false).EmployeeTargetValues);
-                Assert.Null(DailyContent.GetDailyContent(kpis, 3, week, true));
-            }
-            finally { CultureInfo.CurrentCulture = saved; }
+            var day = DailyContent.GetDailyContent(kpis, 2, week, true);
+            Assert.Equal(new[] { "Count stock" }, day.GetTasksAsString());
+            Assert.Equal(new[] { "Sale" }, day.GetEventsAsString());
+            Assert.Equal(("Net sales", "1,500.3"), (day.TargetValues.Single().Name, day.TargetValues.Single().FormattedValue));
+            Assert.Equal(("Ann", "$1,235"), (day.EmployeeTargetValues.Single().Name, day.EmployeeTargetValues.Single().FormattedValue));
+            Assert.Null(DailyContent.GetDailyContent(kpis, 2, week, false).EmployeeTargetValues);
+            Assert.Null(DailyContent.GetDailyContent(kpis, 3, week, true));
         }
 
         // J54
@@ -98,14 +92,9 @@ namespace Foundation.Tests
         [Fact]
         public void DecisionNodeDoubleValueUsesCurrentCulture()
         {
-            var saved = CultureInfo.CurrentCulture;
-            try
-            {
-                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-                Assert.Equal(2.5, new DecisionTreeNode { Value = "2,5" }.DoubleValue);
-                Assert.Equal(0, new DecisionTreeNode { Value = "n/a" }.DoubleValue);
-            }
-            finally { CultureInfo.CurrentCulture = saved; }
+            using var scope = new CultureScope("de-DE");
+            Assert.Equal(2.5, new DecisionTreeNode { Value = "2,5" }.DoubleValue);
+            Assert.Equal(0, new DecisionTreeNode { Value = "n/a" }.DoubleValue);
         }
 
         // J56

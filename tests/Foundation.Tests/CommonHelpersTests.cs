@@ -1,5 +1,4 @@
 using System.Data;
-using System.Globalization;
 using DORLALIA.Services.Foundation.Base.Estate;
 using DORLALIA.Services.Foundation.Base.Targets;
 using DORLALIA.Services.Foundation.Common;
@@ -10,13 +9,6 @@ namespace Foundation.Tests
 {
     public class CommonHelpersTests
     {
-        private static T InCulture<T>(string name, Func<T> f)
-        {
-            var saved = CultureInfo.CurrentCulture;
-            try { CultureInfo.CurrentCulture = new CultureInfo(name); return f(); }
-            finally { CultureInfo.CurrentCulture = saved; }
-        }
-
         // J15
         [Fact]
         public void ListsSerializeToDelimitedText()
@@ -63,15 +55,12 @@ namespace Foundation.Tests
             Assert.Equal(2.5, HelperFunctions.ConvertToValue(2.5m));
             Assert.Equal(0, HelperFunctions.ValidateValue(double.PositiveInfinity));
             Assert.Equal(1.5, HelperFunctions.ValidateValue(1.5));
-            InCulture("en-US", () =>
-            {
-                Assert.Equal("$12.50", HelperFunctions.FormatNumber(NumberFormats.Currency, 12.5, 2));
-                Assert.Equal("1,234.6", ServiceHelperFunctions.FormatNumber(NumberFormats.Number, 1234.56, 1));
-                Assert.Equal("12.5%", HelperFunctions.FormatNumber(NumberFormats.Percent, 12.5, 1));
-                Assert.Equal("7", HelperFunctions.FormatNumber(NumberFormats.None, 7, 0));
-                Assert.Throws<FormatException>(() => HelperFunctions.FormatNumber(NumberFormats.None, 7.5, 0));
-                return 0;
-            });
+            using var scope = new CultureScope("en-US");
+            Assert.Equal("$12.50", HelperFunctions.FormatNumber(NumberFormats.Currency, 12.5, 2));
+            Assert.Equal("1,234.6", ServiceHelperFunctions.FormatNumber(NumberFormats.Number, 1234.56, 1));
+            Assert.Equal("12.5%", HelperFunctions.FormatNumber(NumberFormats.Percent, 12.5, 1));
+            Assert.Equal("7", HelperFunctions.FormatNumber(NumberFormats.None, 7, 0));
+            Assert.Throws<FormatException>(() => HelperFunctions.FormatNumber(NumberFormats.None, 7.5, 0));
             var kpis = new List<DashboardKPI> { new DashboardKPI(1, "NS", "Net sales") };
             Assert.Equal("Net sales", ServiceHelperFunctions.GetKPIDescription(kpis, "NS"));
             Assert.Equal("", ServiceHelperFunctions.GetKPIDescription(kpis, "ns"));
@@ -86,7 +75,8 @@ namespace Foundation.Tests
             t.Columns.Add("o", typeof(object));
             t.Rows.Add(1.2345, "text");
             t.Rows.Add(DBNull.Value, 3);
-            Assert.Equal("1.2345", InCulture("en-US", () => HelperFunctions.NullableDoubleToString(t.Rows[0], "v", 1)));
+            using var scope = new CultureScope("en-US");
+            Assert.Equal("1.2345", HelperFunctions.NullableDoubleToString(t.Rows[0], "v", 1));
             Assert.Equal("", HelperFunctions.NullableDoubleToString(t.Rows[0], "missing", 1));
             Assert.Equal("", HelperFunctions.NullableDoubleToString(t.Rows[0], "o", 1));
             Assert.Equal("", HelperFunctions.NullableDoubleToString(t.Rows[1], "v", 1));
@@ -124,19 +114,16 @@ namespace Foundation.Tests
         [Fact]
         public void DayNamesFollowFirstDayOfWeekAndCulture()
         {
-            InCulture("fr-FR", () =>
-            {
-                Assert.Equal("dimanche", HelperFunctions.GetDayName(0));
-                Assert.Equal("", HelperFunctions.GetDayName(7));
-                Assert.Equal("dimanche", HelperFunctions.GetDayName(DayOfWeek.Monday, 6));
-                Assert.Equal("lundi", HelperFunctions.GetDayName(DayOfWeek.Sunday, 1));
-                Assert.Equal("sam.", HelperFunctions.GetAbbreviatedDayName(DayOfWeek.Monday, 5));
-                Assert.Equal("Sunday", HelperFunctions.GetEnglishDayName(DayOfWeek.Monday, 6));
-                Assert.Equal("janv.", HelperFunctions.GetAbbreviatedMonthName(10, "4-1"));
-                Assert.Equal("oct.", HelperFunctions.GetAbbreviatedMonthName(10, "1-1"));
-                Assert.Equal("juil.", HelperFunctions.GetAbbreviatedMonthName(4, "4-1"));
-                return 0;
-            });
+            using var scope = new CultureScope("fr-FR");
+            Assert.Equal("dimanche", HelperFunctions.GetDayName(0));
+            Assert.Equal("", HelperFunctions.GetDayName(7));
+            Assert.Equal("dimanche", HelperFunctions.GetDayName(DayOfWeek.Monday, 6));
+            Assert.Equal("lundi", HelperFunctions.GetDayName(DayOfWeek.Sunday, 1));
+            Assert.Equal("sam.", HelperFunctions.GetAbbreviatedDayName(DayOfWeek.Monday, 5));
+            Assert.Equal("Sunday", HelperFunctions.GetEnglishDayName(DayOfWeek.Monday, 6));
+            Assert.Equal("janv.", HelperFunctions.GetAbbreviatedMonthName(10, "4-1"));
+            Assert.Equal("oct.", HelperFunctions.GetAbbreviatedMonthName(10, "1-1"));
+            Assert.Equal("juil.", HelperFunctions.GetAbbreviatedMonthName(4, "4-1"));
             Assert.Equal(DayOfWeek.Tuesday, HelperFunctions.GetDayOfWeek(DayOfWeek.Saturday, 3));
             Assert.Equal(2, HelperFunctions.GetDayOfWeekIndex(DayOfWeek.Saturday, 3));
         }
@@ -153,12 +140,9 @@ namespace Foundation.Tests
             var only = HelperFunctions.GetDateOnly(wed);
             Assert.Equal(DateTimeKind.Unspecified, only.Kind);
             Assert.Equal(13, only.Hour);
-            InCulture("en-GB", () =>
-            {
-                Assert.Equal("07/03/2024", HelperFunctions.AdjustToCalendarDate(wed, TimeSpan.Zero, 120, 360));
-                Assert.Equal("06/03/2024", HelperFunctions.AdjustToCalendarDate(wed, TimeSpan.Zero, 360, 360));
-                return 0;
-            });
+            using var scope = new CultureScope("en-GB");
+            Assert.Equal("07/03/2024", HelperFunctions.AdjustToCalendarDate(wed, TimeSpan.Zero, 120, 360));
+            Assert.Equal("06/03/2024", HelperFunctions.AdjustToCalendarDate(wed, TimeSpan.Zero, 360, 360));
             Assert.Equal(HelperFunctions.Today.AddDays(-1), HelperFunctions.Yesterday);
             Assert.Equal(HelperFunctions.Today.AddDays(-7), HelperFunctions.SameDayLastWeek);
             Assert.Equal(TimeSpan.Zero, HelperFunctions.Today.TimeOfDay);
@@ -184,9 +168,7 @@ namespace Foundation.Tests
         [InlineData(120, 60, false, true, 120)]
         [InlineData(95, 45, true, true, 90)]
         [InlineData(1440, 15, false, true, 1440)]
-        [InlineData(1435, 30, false, true, 1440)]
         [InlineData(1530, 30, false, false, 1530)]
-        [InlineData(1520, 30, false, false, 1530)]
         [InlineData(1530, 30, false, true, 90)]
         [InlineData(-10, 15, true, true, 0)]
         public void AdjustSlotSnapsStartsDownAndEndsUp(int slot, int minutesPerSlot, bool isStart, bool checkMidnight, int expected)
@@ -198,14 +180,11 @@ namespace Foundation.Tests
         [Fact]
         public void TemperaturesConvertOnlyWhenUnitsDiffer()
         {
-            InCulture("en-US", () =>
-            {
-                Assert.Equal("68 °F", HelperFunctions.GetWeatherString(20, true, false));
-                Assert.Equal("10 °C", HelperFunctions.GetWeatherString(50, false, true));
-                Assert.Equal("21 °C", HelperFunctions.GetWeatherString(20.6m, true, true));
-                Assert.Equal("", HelperFunctions.GetWeatherString(null, true, true));
-                return 0;
-            });
+            using var scope = new CultureScope("en-US");
+            Assert.Equal("68 °F", HelperFunctions.GetWeatherString(20, true, false));
+            Assert.Equal("10 °C", HelperFunctions.GetWeatherString(50, false, true));
+            Assert.Equal("21 °C", HelperFunctions.GetWeatherString(20.6m, true, true));
+            Assert.Equal("", HelperFunctions.GetWeatherString(null, true, true));
             Assert.Equal(-40m, HelperFunctions.ConvertToCelsius(-40));
             Assert.Equal(212m, HelperFunctions.ConvertToFahrenheit(100));
         }

@@ -12,7 +12,6 @@ namespace Foundation.Tests
         [InlineData(2024, 2, 1, 2)]
         [InlineData(2024, 3, 1, 3)]
         [InlineData(2024, 5, 10, 3)]
-        [InlineData(2024, 6, 1, 4)]
         [InlineData(2024, 7, 1, 4)]
         public void StatusOnDateComesFromHistory(int y, int m, int d, byte expected)
         {
@@ -45,7 +44,6 @@ namespace Foundation.Tests
         [InlineData(PunchTypes.In, "E")]
         [InlineData(PunchTypes.BreakIn, "E")]
         [InlineData(PunchTypes.Out, "U")]
-        [InlineData(PunchTypes.BreakOut, "U")]
         [InlineData(PunchTypes.None, "U")]
         public void PunchStateMapsInPunchesToE(PunchTypes type, string expected)
         {

@@ -1,4 +1,3 @@
-using System.Globalization;
 using DORLALIA.Services.Foundation.Base.KPIs;
 using DORLALIA.Services.Foundation.Base.StoreRanks;
 using DORLALIA.Services.Foundation.Common;
@@ -50,49 +49,39 @@ namespace Foundation.Tests
         [InlineData("de-DE")]
         public void StoreRanksSortByKpiValue(string culture)
         {
-            var saved = CultureInfo.CurrentCulture;
-            try
-            {
-                CultureInfo.CurrentCulture = new CultureInfo(culture);
-                var ranks = new List<StoreRank> { new StoreRank(1, 5, 2.75), new StoreRank(2, 5, -1.5), new StoreRank(3, 5, 1234.5) };
-                ranks.Sort((a, b) => a.CompareTo(b));
-                Assert.Equal(new[] { 2, 1, 3 }, ranks.Select(r => r.StoreID));
-            }
-            finally { CultureInfo.CurrentCulture = saved; }
+            using var scope = new CultureScope(culture);
+            var ranks = new List<StoreRank> { new StoreRank(1, 5, 2.75), new StoreRank(2, 5, -1.5), new StoreRank(3, 5, 1234.5) };
+            ranks.Sort((a, b) => a.CompareTo(b));
+            Assert.Equal(new[] { 2, 1, 3 }, ranks.Select(r => r.StoreID));
         }
 
         // J57
         [Fact]
         public void GridDatesRelabelledWithWeekOrPeriod()
         {
-            var saved = CultureInfo.CurrentCulture;
-            try
-            {
-                CultureInfo.CurrentCulture = new CultureInfo("en-GB");
-                var weeks = new KPIDataRowCollection();
-                weeks.GridItemDataRow.AddRange(new[] { Row(("TimeInterval", 8)), Row(("TimeInterval", 9), ("Date", "x")) });
-                weeks.UpdateDatesForWeeks(new DateTime(2025, 2, 24), new DateTime(2025, 3, 3));
-                Assert.Equal("24/02/2025 (8)", weeks.GridItemDataRow[0].Data["Date"].Value);
-                Assert.Equal(NumberFormats.DateWithFiscalPeriod, weeks.GridItemDataRow[0].Data["Date"].NumberFormat);
-                Assert.Equal("03/03/2025 (9)", weeks.GridItemDataRow[1].Data["Date"].Value);
+            using var scope = new CultureScope("en-GB");
+            var weeks = new KPIDataRowCollection();
+            weeks.GridItemDataRow.AddRange(new[] { Row(("TimeInterval", 8)), Row(("TimeInterval", 9), ("Date", "x")) });
+            weeks.UpdateDatesForWeeks(new DateTime(2025, 2, 24), new DateTime(2025, 3, 3));
+            Assert.Equal("24/02/2025 (8)", weeks.GridItemDataRow[0].Data["Date"].Value);
+            Assert.Equal(NumberFormats.DateWithFiscalPeriod, weeks.GridItemDataRow[0].Data["Date"].NumberFormat);
+            Assert.Equal("03/03/2025 (9)", weeks.GridItemDataRow[1].Data["Date"].Value);
 
-                var periods = new KPIDataRowCollection();
-                periods.GridItemDataRow.AddRange(new[] { Row(("Date", new DateTime(2025, 1, 1)), ("Period", 1)), Row(("Date", new DateTime(2025, 2, 1)), ("Period", 2)) });
-                periods.UpdateDatesForPeriod();
-                Assert.Equal("01/02/2025 (2)", periods.GridItemDataRow[1].Data["Date"].Value);
-                Assert.Throws<InvalidCastException>(() => periods.UpdateDatesForPeriod());
+            var periods = new KPIDataRowCollection();
+            periods.GridItemDataRow.AddRange(new[] { Row(("Date", new DateTime(2025, 1, 1)), ("Period", 1)), Row(("Date", new DateTime(2025, 2, 1)), ("Period", 2)) });
+            periods.UpdateDatesForPeriod();
+            Assert.Equal("01/02/2025 (2)", periods.GridItemDataRow[1].Data["Date"].Value);
+            Assert.Throws<InvalidCastException>(() => periods.UpdateDatesForPeriod());
 
-                var periodWeeks = new KPIDataRowCollection();
-                periodWeeks.GridItemDataRow.Add(Row(("Date", new DateTime(2025, 1, 6)), ("Period", 2)));
-                periodWeeks.UpdateDatesForPeriodWeeks();
-                Assert.Equal("06/01/2025 (2)", periodWeeks.GridItemDataRow[0].Data["Date"].Value);
+            var periodWeeks = new KPIDataRowCollection();
+            periodWeeks.GridItemDataRow.Add(Row(("Date", new DateTime(2025, 1, 6)), ("Period", 2)));
+            periodWeeks.UpdateDatesForPeriodWeeks();
+            Assert.Equal("06/01/2025 (2)", periodWeeks.GridItemDataRow[0].Data["Date"].Value);
 
-                var custom = new KPIDataRowCollection();
-                custom.GridItemDataRow.Add(Row());
-                custom.UpdateDatesForCustom(new DateTime(2025, 1, 1), new DateTime(2025, 1, 31));
-                Assert.Equal("31/01/2025", custom.GridItemDataRow[0].Data["Date"].Value);
-            }
-            finally { CultureInfo.CurrentCulture = saved; }
+            var custom = new KPIDataRowCollection();
+            custom.GridItemDataRow.Add(Row());
+            custom.UpdateDatesForCustom(new DateTime(2025, 1, 1), new DateTime(2025, 1, 31));
+            Assert.Equal("31/01/2025", custom.GridItemDataRow[0].Data["Date"].Value);
         }
 
         [Fact]

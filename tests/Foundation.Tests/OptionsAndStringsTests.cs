@@ -1,4 +1,3 @@
-using System.Globalization;
 using DORLALIA.Services.Foundation.Base.Estate;
 using DORLALIA.Services.Foundation.Base.Mobile;
 using DORLALIA.Services.Foundation.Base.Options;
@@ -70,15 +69,10 @@ namespace Foundation.Tests
         [Fact]
         public void ShiftExchangeExpiryUsesCurrentCulture()
         {
-            var saved = CultureInfo.CurrentCulture;
-            try
-            {
-                var o = new SystemOptions();
-                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-                o.AddSystemOption("ShiftExchangeManagerExpirationHours", "1,5");
-                Assert.Equal(1.5, o.ShiftExchangeManagerExpirationHours);
-            }
-            finally { CultureInfo.CurrentCulture = saved; }
+            using var scope = new CultureScope("de-DE");
+            var o = new SystemOptions();
+            o.AddSystemOption("ShiftExchangeManagerExpirationHours", "1,5");
+            Assert.Equal(1.5, o.ShiftExchangeManagerExpirationHours);
         }
 
         // J6

@@ -1,4 +1,3 @@
-using System.Globalization;
 using DORLALIA.Services.Foundation.Reporting;
 using Xunit;
 
@@ -88,18 +87,13 @@ namespace Foundation.Tests
         [Fact]
         public void IsOneWeekUsesDatesStringFirst()
         {
-            var saved = CultureInfo.CurrentCulture;
-            try
-            {
-                CultureInfo.CurrentCulture = new CultureInfo("en-US");
-                var d = new DateTime(2024, 3, 4);
-                Assert.True(new DatePeriod { Start = d, End = d.AddDays(7) }.IsOneWeek());
-                Assert.False(new DatePeriod { Start = d, End = d.AddDays(8) }.IsOneWeek());
-                Assert.True(new DatePeriod { Start = d, End = d.AddDays(30), Dates = "3/10/2024,3/4/2024,3/6/2024" }.IsOneWeek());
-                Assert.False(new DatePeriod { Dates = "3/4/2024,3/13/2024" }.IsOneWeek());
-                Assert.Throws<FormatException>(() => new DatePeriod { Dates = "x" }.IsOneWeek());
-            }
-            finally { CultureInfo.CurrentCulture = saved; }
+            using var scope = new CultureScope("en-US");
+            var d = new DateTime(2024, 3, 4);
+            Assert.True(new DatePeriod { Start = d, End = d.AddDays(7) }.IsOneWeek());
+            Assert.False(new DatePeriod { Start = d, End = d.AddDays(8) }.IsOneWeek());
+            Assert.True(new DatePeriod { Start = d, End = d.AddDays(30), Dates = "3/10/2024,3/4/2024,3/6/2024" }.IsOneWeek());
+            Assert.False(new DatePeriod { Dates = "3/4/2024,3/13/2024" }.IsOneWeek());
+            Assert.Throws<FormatException>(() => new DatePeriod { Dates = "x" }.IsOneWeek());
         }
 
         [Fact]
