@@ -723,6 +723,7 @@ namespace DORLALIA.Client.Scheduling.Classes
         {
             if (Reasons == null || Reasons.TAReconciliationID == -1)
             {
+                Reasons = Reasons ?? new TAReconciliationReasons() { TAReconciliationID = -1 };
                 ClearReasons();
                 if ((ClockedStart != null && ScheduledStart == null) || (ClockedEnd != null && ScheduledEnd == null))
                 {
