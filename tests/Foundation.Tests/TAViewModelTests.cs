@@ -54,12 +54,16 @@ internal static class TA
     public static List<TAViewModel> Gen(List<ClockInOut> clocks, params List<EmployeeActivity>[] shifts) =>
         Gen(clocks, new List<List<TAItem>>(), Zone(), shifts);
 
+    /// <summary>The schedule the last Gen call built its rows from.</summary>
+    public static Schedule Last;
+
     public static List<TAViewModel> Gen(List<ClockInOut> clocks, List<List<TAItem>> saved, Zone zone, params List<EmployeeActivity>[] shifts)
     {
         Init();
         var byDay = new Dictionary<DateTime, List<List<EmployeeActivity>>>();
         if (shifts.Length > 0) byDay[Day] = shifts.ToList();
-        return TAViewModel.Generate(clocks, saved, byDay, new List<Employee> { Emp() }, true, zone, Sched(Day, shifts));
+        Last = Sched(Day, shifts);
+        return TAViewModel.Generate(clocks, saved, byDay, new List<Employee> { Emp() }, true, zone, Last);
     }
 
     /// <summary>Work 480-720, unpaid break 720-750, work 750-960.</summary>

@@ -703,8 +703,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                                     List<EmployeeActivity> breakActivityToRemove = new List<EmployeeActivity>();
                                     List<EmployeeActivity> tempBreakActivity = new List<EmployeeActivity>();
                                     // Scheduled breaks are removed and their time goes to the
-                                    // neighbour on the configured side. On the Left side the test
-                                    // i - 1 > 0 skips the activity at index 0.
+                                    // neighbour on the configured side.
                                     for (int i = 0; i < activities.Count; i++)
                                     {
                                         if (activities[i].ActivityID == paidBreakActivity || activities[i].ActivityID == unpaidBreakActivity)
@@ -712,7 +711,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                                             breakActivityToRemove.Add(activities[i]);
                                             if (systemOptions.TAExtendSide == Side.Left)
                                             {
-                                                if (i - 1 > 0)
+                                                if (i - 1 >= 0)
                                                 {
                                                     activities[i - 1].End = activities[i].End;
                                                 }
