@@ -320,8 +320,8 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                     firstDayEnd = 1440;
                 }
 
-                short secondDayStart = 0;
-                short secondDayEnd = shiftEnd;
+                short secondDayStart = (short)Math.Max(0, shiftStart - 1440);
+                short secondDayEnd = (short)(shiftEnd - 1440);
 
                 if (firstDayStart != -1)
                 {
