@@ -980,21 +980,20 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
         #region Methods
 
             /// <summary>
-            /// Only the minute key is recorded, with a null value. The holiday flag and zone rules
-            /// are not used. A duplicate minute is ignored.
+            /// Each minute is recorded as one regular minute. The holiday flag and zone rules are
+            /// not used. A duplicate minute is ignored.
             /// </summary>
             public void AddSlotMinute(int minute, bool isHoliday, Dictionary<int, Base.Estate.ZoneRule> zoneRules)
             {
                 if (!slotMinutes.ContainsKey(minute))
                 {
-                    slotMinutes.Add(minute, null);
+                    slotMinutes.Add(minute, new SlotMinuteEx() { RegularMinutes = 1 });
                 }
             }
 
             /// <summary>
             /// Rebuilds the day's totals, start and end from slotMinutes. overtimeMinutes is not
-            /// reset here, so calling this twice adds overtime twice. Every slot value must be
-            /// non-null; AddSlotMinute stores null values, and those would throw here.
+            /// reset here, so calling this twice adds overtime twice.
             /// </summary>
             public void CalculateTotalFromSlotMinutes()
             {
