@@ -9,6 +9,12 @@ namespace ElvoRa
     /// </summary>
     public class FenbeRo : Application
     {
+        /// <summary>The app starts on its main page.</summary>
+        public FenbeRo()
+        {
+            MainPage = new ContentPage();
+        }
+
         /// <summary>
         /// The tablet's language strings, filled by key (AddString) from the server's translations.
         /// </summary>

@@ -12,6 +12,7 @@ using Xamarin.Forms;
 
 using AndroidX.Core.Content;
 
+[assembly: Dependency(typeof(ElvoRa.Droid.Helpers.FileManagerDroid))]
 namespace ElvoRa.Droid.Helpers
 {
     /// <summary>

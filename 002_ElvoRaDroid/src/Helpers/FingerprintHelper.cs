@@ -12,6 +12,7 @@ using ElvoRa.Interfaces;
 
 using FPM = AndroidX.Core.Hardware.Fingerprint.FingerprintManagerCompat;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ElvoRa.Droid.Helpers.FingerprintHelper))]
 namespace ElvoRa.Droid.Helpers
 {
     /// <summary>

@@ -3,6 +3,7 @@ using Android.Content;
 
 using ElvoRa.Interfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ElvoRa.Droid.Helpers.MDMHelper))]
 namespace ElvoRa.Droid.Helpers
 {
     /// <summary>

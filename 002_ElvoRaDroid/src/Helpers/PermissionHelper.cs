@@ -10,6 +10,7 @@ using Xamarin.Forms;
 
 using Permission = Android.Content.PM.Permission;
 
+[assembly: Dependency(typeof(ElvoRa.Droid.Helpers.PermissionHelper))]
 namespace ElvoRa.Droid.Helpers
 {
     public class PermissionHelper : IPermissionHelper

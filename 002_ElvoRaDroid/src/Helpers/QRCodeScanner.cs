@@ -4,6 +4,7 @@ using ElvoRa.Interfaces;
 
 using ZXing.Mobile;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ElvoRa.Droid.Helpers.QRCodeScanner))]
 namespace ElvoRa.Droid.Helpers
 {
     public class QRCodeScanner : IQRCodeScanner

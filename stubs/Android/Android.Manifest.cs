@@ -1,0 +1,13 @@
+// Stand-in for Mono.Android's Android.Manifest (the permission names Android declares).
+namespace Android
+{
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
+            public const string UseFingerprint = "android.permission.USE_FINGERPRINT";
+            public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
+        }
+    }
+}
