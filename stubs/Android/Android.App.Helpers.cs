@@ -24,6 +24,9 @@ namespace Android.App
 
     public partial class Activity
     {
+        /// <summary>The app's process starts with its first activity (see HostDevice.StartProcess).</summary>
+        static Activity() => HostDevice.StartProcess();
+
         public override Context ApplicationContext => Application.Context;
 
         /// <summary>What Android calls with the user's answer to a permission request.</summary>

@@ -46,6 +46,18 @@ namespace Android
         public static void TouchFingerprintSensor(bool enrolledFinger) =>
             AndroidX.Core.Hardware.Fingerprint.FingerprintManagerCompat.Touch(enrolledFinger && EnrolledFingerprints > 0);
 
+        /// <summary>
+        /// Starts the app's process as Android's runtime does: HOME is the app's private files
+        /// folder, where the personal folder (SpecialFolder.MyDocuments) lies; .NET on Linux finds
+        /// it as HOME/Documents.
+        /// </summary>
+        internal static void StartProcess()
+        {
+            var files = Path.Combine(Root, "data", "data", "app", "files");
+            Directory.CreateDirectory(Path.Combine(files, "Documents"));
+            System.Environment.SetEnvironmentVariable("HOME", files);
+        }
+
         /// <summary>Back to the device out of the box (the storage folder is kept).</summary>
         public static void Reset()
         {
