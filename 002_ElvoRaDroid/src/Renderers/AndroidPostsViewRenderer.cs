@@ -10,6 +10,7 @@ using Xamarin.Forms.Platform.Android;
 
 using ElvoRa.Components.DiscussionBoards.Controls;
 
+[assembly: ExportRenderer(typeof(AndroidPostsView), typeof(ElvoRa.Droid.Renderers.AndroidPostsViewRenderer))]
 namespace ElvoRa.Droid.Renderers
 {
     /// <summary>

@@ -3,6 +3,7 @@ using Xamarin.Forms.Platform.Android;
 using System.Collections.Generic;
 using Android.Content;
 
+[assembly: ExportRenderer(typeof(DatePicker), typeof(ElvoRa.Droid.Renderers.CustomDatePickerRenderer))]
 namespace ElvoRa.Droid.Renderers
 {    public class CustomDatePickerRenderer : DatePickerRenderer
     {

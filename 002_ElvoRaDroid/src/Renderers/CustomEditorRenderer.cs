@@ -3,6 +3,7 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Editor), typeof(ElvoRa.Droid.Renderers.CustomEditorRenderer))]
 namespace ElvoRa.Droid.Renderers
 {    public class CustomEditorRenderer : EditorRenderer
     {

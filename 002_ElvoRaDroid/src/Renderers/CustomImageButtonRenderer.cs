@@ -3,6 +3,7 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(ImageButton), typeof(ElvoRa.Droid.Renderers.CustomImageButtonRenderer))]
 namespace ElvoRa.Droid.Renderers
 {    public class CustomImageButtonRenderer : ImageButtonRenderer
     {

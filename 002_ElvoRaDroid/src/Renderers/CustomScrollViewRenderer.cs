@@ -5,6 +5,7 @@ using Xamarin.Forms.Platform.Android;
 
 using ElvoRa.Controls;
 
+[assembly: ExportRenderer(typeof(ToggleScrollView), typeof(ElvoRa.Droid.Renderers.CustomScrollViewRenderer))]
 namespace ElvoRa.Droid.Renderers
 {
     /// <summary>

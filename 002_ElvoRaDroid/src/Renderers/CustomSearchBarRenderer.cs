@@ -3,6 +3,7 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(SearchBar), typeof(ElvoRa.Droid.Renderers.CustomSearchBarRenderer))]
 namespace ElvoRa.Droid.Renderers
 {    public class CustomSearchBarRenderer : SearchBarRenderer
     {

@@ -2,6 +2,7 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Switch), typeof(ElvoRa.Droid.Renderers.CustomSwitchRenderer))]
 namespace ElvoRa.Droid.Renderers
 {    public class CustomSwitchRenderer : SwitchRenderer
     {

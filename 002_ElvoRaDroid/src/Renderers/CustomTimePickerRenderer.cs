@@ -3,6 +3,7 @@ using Xamarin.Forms.Platform.Android;
 using System.Collections.Generic;
 using Android.Content;
 
+[assembly: ExportRenderer(typeof(TimePicker), typeof(ElvoRa.Droid.Renderers.CustomTimePickerRenderer))]
 namespace ElvoRa.Droid.Renderers
 {    public class CustomTimePickerRenderer : TimePickerRenderer
     {

@@ -5,6 +5,7 @@ using ElvoRa.Controls;
 using ElvoRa.Droid.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using WebView = Android.Webkit.WebView;
 
 [assembly: ExportRenderer(typeof(DiscussionBoardPostControl), typeof(DiscussionBoardPostControlRenderer))]
 namespace ElvoRa.Droid.Renderers

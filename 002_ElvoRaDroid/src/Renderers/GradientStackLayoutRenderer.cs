@@ -5,6 +5,7 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 using AndroidColor = Android.Graphics.Color;
 
+[assembly: ExportRenderer(typeof(GradientStackLayout), typeof(ElvoRa.Droid.Renderers.GradientStackLayoutRenderer))]
 namespace ElvoRa.Droid.Renderers
 {
     /// <summary>

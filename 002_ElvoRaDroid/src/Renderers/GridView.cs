@@ -359,7 +359,7 @@ namespace ElvoRa.Droid.Renderers
 			// white text otherwise.
 			textView.SetBackgroundResource(tileBox.Color == TileColor.Light ? 2131165455 : 2131165778);
 			textView.SetTextColor(tileBox.Color == TileColor.Light ? Android.Graphics.Color.Black : Android.Graphics.Color.White);
-			textView.Gravity = ConvertAlignment(TextAlignment.Center);
+			textView.Gravity = ConvertAlignment(Xamarin.Forms.TextAlignment.Center);
 			textView.Typeface = font;
 			textView.SetTextSize(Android.Util.ComplexUnitType.Dip, 12);
 			textView.SetMaxLines(1);
@@ -436,9 +436,9 @@ namespace ElvoRa.Droid.Renderers
 		{
 			switch (alignment)
 			{
-				case TextAlignment.Start:
+				case Xamarin.Forms.TextAlignment.Start:
 					return GravityFlags.Start | GravityFlags.CenterVertical;
-				case TextAlignment.End:
+				case Xamarin.Forms.TextAlignment.End:
 					return GravityFlags.End | GravityFlags.CenterVertical;
 				default:
 					return GravityFlags.Center;

@@ -1,18 +1,18 @@
 using Xamarin.Forms.Platform.Android;
-using ElvoRa.Components.StoreVisit.Views;
+using SyviVan.Grids;
 using Android.Graphics;
 using System;
 using System.Linq;
 using Android.Content;
-using ElvoRa.Views;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(SyviVan.Grids.GridView), typeof(ElvoRa.Droid.Renderers.GridViewRenderer))]
 namespace ElvoRa.Droid.Renderers
 {
     /// <summary>
     /// Draws a table of text cells straight onto the canvas. Columns are as wide as their widest
     /// cell, and rows are a fixed height in dips.
     /// </summary>
-    public class GridViewRenderer : ViewRenderer<ElvoRa.Components.StoreVisit.Views.GridView, Android.Views.View>
+    public class GridViewRenderer : ViewRenderer<SyviVan.Grids.GridView, Android.Views.View>
     {
         private readonly Context ctx;
 

@@ -2,6 +2,7 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(ListView), typeof(ElvoRa.Droid.Renderers.ListViewEmbeddedScrollingRenderer))]
 namespace ElvoRa.Droid.Renderers
 {
     /// <summary>

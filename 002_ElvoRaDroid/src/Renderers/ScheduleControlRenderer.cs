@@ -15,6 +15,7 @@ using System.Linq;
 using System;
 using System.Collections.Generic;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ScheduleControlXam), typeof(ElvoRa.Droid.Renderers.ScheduleControlRenderer))]
 namespace ElvoRa.Droid.Renderers
 {
 

@@ -9,6 +9,7 @@ using ElvoRa.Components.Tasks.Classes;
 using ElvoRa.Components.Tasks.Controls;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TaskPlanningControl), typeof(ElvoRa.Droid.Renderers.TaskPlanningControlRenderer))]
 namespace ElvoRa.Droid.Renderers
 {
     public class TaskPlanningControlRenderer : ViewRenderer<TaskPlanningControl, ScrollView>, ITaskControlRenderer

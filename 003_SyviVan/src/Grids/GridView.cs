@@ -27,7 +27,8 @@ namespace SyviVan.Grids {
     public class GridCell {
         public string Value { get; set; }
         public Align Align { get; set; }
-        public bool bold { get; set; }
+        public bool Bold { get; set; }
+        public string BackgroundColor { get; set; }
     }
 
 }
