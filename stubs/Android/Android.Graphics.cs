@@ -246,3 +246,11 @@ namespace Android.Graphics
         }
     }
 }
+
+namespace Android.Graphics.Drawables
+{
+    /// <summary>Imported by the calendar renderers but not used by them.</summary>
+    public abstract class Drawable : Java.Lang.Object
+    {
+    }
+}

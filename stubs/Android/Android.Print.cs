@@ -76,7 +76,7 @@ namespace Android.Print
         public class LayoutResultCallback : Java.Lang.Object
         {
             internal PrintDocumentInfo Info;
-            internal bool Finished, Cancelled, Failed;
+            internal bool Finished, Cancelled;
 
             public virtual void OnLayoutFinished(PrintDocumentInfo info, bool changed)
             {
@@ -85,20 +85,16 @@ namespace Android.Print
             }
 
             public virtual void OnLayoutCancelled() => Cancelled = true;
-
-            public virtual void OnLayoutFailed(Java.Lang.ICharSequence error) => Failed = true;
         }
 
         public class WriteResultCallback : Java.Lang.Object
         {
             internal PageRange[] Pages;
-            internal bool Cancelled, Failed;
+            internal bool Cancelled;
 
             public virtual void OnWriteFinished(PageRange[] pages) => Pages = pages;
 
             public virtual void OnWriteCancelled() => Cancelled = true;
-
-            public virtual void OnWriteFailed(Java.Lang.ICharSequence error) => Failed = true;
         }
     }
 
@@ -117,7 +113,6 @@ namespace Android.Print
 
         public PrintDocumentInfo DocumentInfo { get; internal set; }
         public bool IsCompleted { get; internal set; }
-        public bool IsFailed { get; internal set; }
         public bool IsCancelled { get; internal set; }
     }
 
@@ -147,12 +142,10 @@ namespace Android.Print
                 using (var destination = new ParcelFileDescriptor(new Java.IO.FileDescriptor(job.OutputPath)))
                     documentAdapter.OnWrite(new[] { PageRange.AllPages }, destination, signal, write);
                 job.IsCompleted = write.Pages != null;
-                job.IsFailed = write.Failed;
                 job.IsCancelled = write.Cancelled;
             }
             else
             {
-                job.IsFailed = layout.Failed;
                 job.IsCancelled = layout.Cancelled;
             }
             documentAdapter.OnFinish();
