@@ -1,5 +1,5 @@
 // Stand-in for the Android half of Xamarin.Forms (Xamarin.Forms.Platform.Android.dll, which needs
-// Mono.Android and so cannot load here). Forms.Init does what Android's does: it sets
+// Mono.Android and so cannot load here). Xamarin.Forms.Forms.Init does what Android's does: it sets
 // Device.PlatformServices, and registers the [assembly: ExportRenderer] and [assembly: Dependency]
 // lines through Xamarin.Forms' own Registrar and DependencyService. The rest of the page is the
 // plainest host: no UI thread (work runs at once), timers on the thread pool.
@@ -27,10 +27,7 @@ namespace Xamarin.Forms
         {
         }
     }
-}
 
-namespace Xamarin.Forms.Platform.Android
-{
     public static class Forms
     {
         public static bool IsInitialized { get; private set; }
@@ -128,7 +125,10 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
     }
+}
 
+namespace Xamarin.Forms.Platform.Android
+{
     /// <summary>The activity that hosts a Forms application.</summary>
     public partial class FormsAppCompatActivity : global::Android.App.Activity
     {

@@ -6,7 +6,7 @@ namespace SyviVan.Tests
     /// <summary>Plays the user's and the platform's part: Forms.Init once, culture, focus, clicks.</summary>
     static class Ui
     {
-        static Ui() => Xamarin.Forms.Platform.Android.Forms.Init(new Android.App.Activity(), null);
+        static Ui() => Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
 
         public static void Culture(string name) =>
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo(name, false);
