@@ -177,12 +177,12 @@ namespace ElvoRa.Droid.Renderers
 
         /// <summary>
         /// The text is laid on a straight path one text size below the cell top, so it reads like a
-        /// baseline. The alignment argument is not used, so placement follows the paint's own
-        /// alignment.
+        /// baseline. The alignment is set on the paint, which places the text along the path.
         /// </summary>
         private void DrawText(Canvas canvas, string text, float x, float y, Paint paint, float padding,float width, Paint.Align alingment, bool bold)
         {
             paint.FakeBoldText = bold;
+            paint.TextAlign = alingment;
 
         
             var path = new Path();
