@@ -69,12 +69,12 @@ namespace ElvoRa.Droid.Renderers
             if (e.OldElement != null)
             {
                 Control.RemoveJavascriptInterface("jsBridge");
-                ((AndroidPostsView)Element).Cleanup();
+                ((AndroidPostsView)e.OldElement).Cleanup();
             }
 
-            // Setup runs only on first attach, so a later element swap keeps the same client and
-            // settings.
-            if (e.OldElement == null)
+            // Setup runs for each new element, so after a swap the bridge, client and SaveFile
+            // serve the new one.
+            if (e.NewElement != null)
             {
                 // The functions are injected after each page load by the client, because a reload
                 // drops scripts that were evaluated earlier.

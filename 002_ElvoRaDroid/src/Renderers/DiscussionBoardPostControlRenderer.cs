@@ -56,12 +56,14 @@ namespace ElvoRa.Droid.Renderers
             base.OnElementChanged(e);
 
             // The native view is created only on the first attach, and the client keeps the
-            // Element it was given here.
+            // Element it was given here. Html set before the attach is loaded now.
             if (e.OldElement == null)
             {
                 var webView = new WebView(Context);
                 webView.SetWebViewClient(new ExtendedWebViewClient(Element));
                 this.SetNativeControl(webView);
+                if (Element.Html != null)
+                    webView.LoadData(Element.Html, "text/html; charset=utf-8", "UTF-8");
             }
         }
 
