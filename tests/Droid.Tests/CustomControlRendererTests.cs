@@ -105,5 +105,18 @@ namespace Droid.Tests
             Assert.Equal(new Android.Graphics.Color(255, 0, 0), gradient.Color0);
             Assert.Equal(new Android.Graphics.Color(0, 0, 255), gradient.Color1);
         }
+
+        [Fact]
+        public void GradientStackLayout_TakesANewElementsColours_AndKeepsThemOnDetach()
+        {
+            var view = (GradientStackLayoutRenderer)Render(new GradientStackLayout { StartColor = Xamarin.Forms.Color.Red });
+            view.SetElement(new GradientStackLayout { StartColor = Xamarin.Forms.Color.Lime });
+            view.SetElement(null);
+
+            var canvas = new Canvas();
+            view.Draw(canvas);
+
+            Assert.Equal(new Android.Graphics.Color(0, 255, 0), ((LinearGradient)canvas.Operations[0].Paint.Shader).Color0);
+        }
     }
 }
