@@ -59,7 +59,7 @@ namespace Droid.Tests
             Assert.Equal((Paint.Style.Stroke, Android.Graphics.Color.ParseColor("#F3F3F3")), (border.Paint.CurrentStyle, border.Paint.Color));
             Assert.Equal(new[] { ("M", 166f, 40f), ("L", 318f, 40f), ("L", 318f, 80f), ("L", 166f, 80f), ("Z", 0f, 0f) }, Points(border.Args[0]));
 
-            Assert.Equal(318, grid.WidthRequest);
+            Assert.Equal(159, grid.WidthRequest);
             Assert.Equal(60, grid.HeightRequest);
         }
 

@@ -62,8 +62,7 @@ namespace ElvoRa.Droid.Renderers
                 var webView = new WebView(Context);
                 webView.SetWebViewClient(new ExtendedWebViewClient(Element));
                 this.SetNativeControl(webView);
-                if (Element.Html != null)
-                    webView.LoadData(Element.Html, "text/html; charset=utf-8", "UTF-8");
+                webView.LoadData(Element.Html, "text/html; charset=utf-8", "UTF-8");
             }
         }
 

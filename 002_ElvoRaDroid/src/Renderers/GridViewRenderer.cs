@@ -141,10 +141,10 @@ namespace ElvoRa.Droid.Renderers
                                     // already in pixels from the measured widths.
                                     top += rowHeight;
                                 }
-                                // Width is requested in pixels and height in dips, one row taller
+                                // Width and height are requested in dips, the height one row taller
                                 // than the drawn rows. Setting these requests can cause layout to
                                 // run again and draw again.
-                                Element.WidthRequest = widths.Sum();
+                                Element.WidthRequest = widths.Sum() / ctx.Resources.DisplayMetrics.Density;
                                 Element.HeightRequest = top + rowHeight;
                             }
                         }
