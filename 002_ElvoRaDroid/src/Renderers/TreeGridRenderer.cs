@@ -80,7 +80,7 @@ namespace ElvoRa.Droid.Renderers
                 if (Element.Header != null && Element.ItemsSource != null
                                            && Element.Header.Count > 0 && Element.ItemsSource.Count > 0)
                 {
-                    Draw(_width,_height);
+                    Draw((int)(_width / Density), (int)(_height / Density));
                 }
             }
         }
