@@ -153,10 +153,10 @@ namespace ElvoRa.Droid.Renderers
                     float left = x + (startDay * Element.CellWidth);
                     float width = Element.CellWidth * (endDay - startDay + 1);
 
-                    var taskNameTextView = GetTextView($"{row.Tasks.Count} {ElvoRa.FenbeRo.Singleton().LanguageStrings.All_Tasks}", Color.ParseColor(row.CategoryColor), left, y, width - DipToPx(30), rowHeight);
+                    var taskNameTextView = GetTextView($"{row.Tasks.Count} {ElvoRa.FenbeRo.Singleton().LanguageStrings.All_Tasks}", Color.ParseColor(row.CategoryColor), left, y, width - 30, rowHeight);
                     // The percentage sits in the last 30 units of the bar, and the name text is
                     // shortened by the same amount so they do not overlap.
-                    var percentCompleteTextView = GetTextView(row.PercentComplete, Color.ParseColor(row.CategoryColor), left + width - DipToPx(30), y, DipToPx(30), rowHeight);
+                    var percentCompleteTextView = GetTextView(row.PercentComplete, Color.ParseColor(row.CategoryColor), left + width - 30, y, 30, rowHeight);
                     percentCompleteTextView.Gravity = GravityFlags.End | GravityFlags.CenterVertical;
                     
                     mainLayout.AddView(taskNameTextView);
@@ -186,8 +186,8 @@ namespace ElvoRa.Droid.Renderers
 
                         // Each lambda captures its own loop variable, so each bar reports its own
                         // TaskID.
-                        var taskNameTextView = GetTextView(task.TaskName, Color.ParseColor(row.CategoryColor), left, y, width - DipToPx(30), rowHeight, () => Element.TaskClickedFromControl(task.TaskID));
-                        var percentCompleteTextView = GetTextView(task.PercentComplete, Color.ParseColor(row.CategoryColor), left + width - DipToPx(30), y, DipToPx(30), rowHeight);
+                        var taskNameTextView = GetTextView(task.TaskName, Color.ParseColor(row.CategoryColor), left, y, width - 30, rowHeight, () => Element.TaskClickedFromControl(task.TaskID));
+                        var percentCompleteTextView = GetTextView(task.PercentComplete, Color.ParseColor(row.CategoryColor), left + width - 30, y, 30, rowHeight);
                         percentCompleteTextView.Gravity = GravityFlags.End | GravityFlags.CenterVertical;
 
                         mainLayout.AddView(taskNameTextView);

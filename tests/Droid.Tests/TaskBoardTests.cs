@@ -1,0 +1,62 @@
+using Android.Graphics;
+using Android.Widget;
+using ElvoRa;
+using ElvoRa.Components.Tasks.Classes;
+using ElvoRa.Components.Tasks.Controls;
+using ElvoRa.Droid;
+using ElvoRa.Droid.Renderers;
+using Xunit;
+using Rectangle = Xamarin.Forms.Rectangle;
+
+namespace Droid.Tests
+{
+    [Collection("App")]
+    public class TaskBoardTests
+    {
+        private static readonly DateTime Monday = new DateTime(2023, 1, 2);
+
+        private static (int, int, int, int) Frame(Android.Views.View v) =>
+            (Ui.Frame(v).LeftMargin, Ui.Frame(v).TopMargin, Ui.Frame(v).Width, Ui.Frame(v).Height);
+
+        private static TaskPlanningTask Task(int id, string name, int startDay, int endDay) =>
+            new TaskPlanningTask { TaskID = id, TaskName = name, StartDate = Monday.AddDays(startDay), EndDate = Monday.AddDays(endDay), PercentComplete = id * 20 + "%" };
+
+        [Fact]
+        public void Planning_ShowsCategoriesAndTaskBarsAcrossTheWeek_ATapOnABarReachesTheControl_AndACategoryFolds()
+        {
+            FenbeRo.Singleton().LanguageStrings.AddString("All_Tasks", "tasks");
+            var cleaning = new TaskPlanningRow { CategoryName = "Cleaning", CategoryColor = "#FFCC00", PercentComplete = "50%" };
+            cleaning.Tasks.AddRange(new[] { Task(2, "Windows", 3, 3), Task(1, "Floors", 0, 2) });
+            var stock = new TaskPlanningRow { CategoryName = "Stock", CategoryColor = "#00CC00", Tasks = { Task(3, "Shelves", 1, 1) } };
+            var control = new TaskPlanningControl { CellWidth = 100, FirstDayOfWeek = DayOfWeek.Monday, ItemsSource = new List<TaskPlanningRow> { cleaning, stock } };
+            var clicked = new List<int>();
+            control.TaskClicked += (s, id) => clicked.Add(id);
+            var r = Ui.Render<TaskPlanningControlRenderer>(control);
+            control.Layout(new Rectangle(0, 0, 800, 400));
+            Ui.Size(r, 1600, 800); // density 2: one day 200 px, bars from 135 dips (270 px)
+
+            Assert.Equal(new[] { "Cleaning", "Floors", "20%", "Windows", "40%", "Stock", "Shelves", "60%" }, Ui.Texts(r));
+            Assert.Equal((0, 0, 200, 144), Frame(Ui.Text(r, "Cleaning").Parent)); // two 35-dip rows and a 2-dip gap
+            Assert.Equal((270, 0, 540, 70), Frame(Ui.Text(r, "Floors")));
+            Assert.Equal((810, 0, 60, 70), Frame(Ui.Text(r, "20%")));
+            Assert.Equal((870, 74, 140, 70), Frame(Ui.Text(r, "Windows")));
+            Assert.Equal((470, 154, 140, 70), Frame(Ui.Text(r, "Shelves")));
+            Assert.Equal(Color.ParseColor("#FFCC00"), Ui.Text(r, "Floors").BackgroundColor);
+            Assert.Equal(Resource.Drawable.ic_minus, Ui.All(r).OfType<ImageView>().Single().ImageResource);
+            Assert.False(Ui.Text(r, "Stock").Clickable); // a single task does not fold
+
+            Ui.Tap(r, 300, 20);
+            Ui.Tap(r, 900, 80);
+            Assert.Equal(new[] { 1, 2 }, clicked);
+
+            Ui.Tap(r, 20, 20);
+
+            Assert.True(cleaning.Collapsed);
+            Assert.Equal(new[] { "Cleaning", "2 tasks", "50%", "Stock", "Shelves", "60%" }, Ui.Texts(r));
+            Assert.Equal((270, 0, 740, 70), Frame(Ui.Text(r, "2 tasks")));
+            Assert.Equal((1010, 0, 60, 70), Frame(Ui.Text(r, "50%")));
+            Assert.Equal(80, Ui.Frame(Ui.Text(r, "Shelves")).TopMargin);
+            Assert.Equal(Resource.Drawable.ic_plus, Ui.All(r).OfType<ImageView>().Single().ImageResource);
+        }
+    }
+}
