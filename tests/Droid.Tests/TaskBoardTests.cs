@@ -1,3 +1,4 @@
+using System.Globalization;
 using Android.Graphics;
 using Android.Widget;
 using ElvoRa;
@@ -57,6 +58,60 @@ namespace Droid.Tests
             Assert.Equal((1010, 0, 60, 70), Frame(Ui.Text(r, "50%")));
             Assert.Equal(80, Ui.Frame(Ui.Text(r, "Shelves")).TopMargin);
             Assert.Equal(Resource.Drawable.ic_plus, Ui.All(r).OfType<ImageView>().Single().ImageResource);
+        }
+            [Fact]
+        public void Tracking_ShowsLocationsTasksPercentCellsAndTheAverageEffortFooter_AndFoldsAParent()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                var strings = FenbeRo.Singleton().LanguageStrings;
+                strings.AddString("All_Location", "Location");
+                strings.AddString("Tasks_AvgStoreProjectedWorkEffort", "avg store projected work effort");
+                TaskTrackingRow Row(string name, params (int id, string percent)[] tasks) => new TaskTrackingRow
+                    { LocationName = name, Tasks = tasks.Select(t => new TaskTrackingTask { TaskID = t.id, PercentComplete = t.percent }).ToList() };
+                var north = Row("North", (1, "50%"), (2, "100%"));
+                north.Children.Add(Row("N1", (2, "25%")));
+                var control = new TaskTrackingControl
+                {
+                    Header = new List<TaskTrackingHeader>
+                    {
+                        new TaskTrackingHeader { TaskID = 1, TaskName = "Count", Date = "01/02", TotalHoursWorkEffort = "3.5" },
+                        new TaskTrackingHeader { TaskID = 2, TaskName = "Clean", Date = "01/03", TotalHoursWorkEffort = "1.0" },
+                    },
+                    ItemsSource = new List<TaskTrackingRow> { north, Row("South", (1, "0%")) },
+                };
+                var r = Ui.Render<TaskTrackingControlRenderer>(control);
+                control.Layout(new Rectangle(0, 0, 600, 400)); // 1200 x 800 px: store column 400, task columns 200, rows 80
+                Android.Views.View Part(int i) => r.Control.GetChildAt(i); // corner, footer title, left, header, body, footer
+
+                Assert.Equal("Location", ((TextView)Part(0)).Text);
+                Assert.Equal(("Avg Store Projected Work Effort", 730), (((TextView)Part(1)).Text, Ui.Frame(Part(1)).TopMargin));
+                Assert.Equal(new[] { "North", "N1", "South" }, Ui.Texts(Part(2)));
+                Assert.Equal(new[] { "Count", "1", "01/02", "Clean", "2", "01/03" }, Ui.Texts(Part(3)));
+                Assert.Equal((200, 50, 200, 50), Frame(Ui.Text(Part(3), "2")));
+                Assert.Equal(new[] { "50%", "100%", "25%", "0%" }, Ui.Texts(Part(4)));
+                Assert.Equal((200, 80), (Ui.Frame(Ui.Text(Part(4), "25%")).LeftMargin, Ui.Frame(Ui.Text(Part(4), "25%")).TopMargin));
+                Assert.Equal(160, Ui.Frame(Ui.Text(Part(4), "0%")).TopMargin);
+                Assert.Equal(new[] { "3.5", "1.0" }, Ui.Texts(Part(5)));
+                Assert.Equal(200, Ui.Frame(Ui.Text(Part(5), "1.0")).LeftMargin);
+                Assert.Equal(Resource.Drawable.collapse_dark, Ui.All(Part(2)).OfType<ImageView>().Single().ImageResource);
+
+                Ui.Text(Part(2), "North").PerformClick();
+
+                Assert.Equal(new[] { "North", "South" }, Ui.Texts(Part(2)));
+                Assert.Equal(new[] { "50%", "100%", "0%" }, Ui.Texts(Part(4)));
+                Assert.Equal(Resource.Drawable.expand_dark, Ui.All(Part(2)).OfType<ImageView>().Single().ImageResource);
+
+                control.ItemsSource = new List<TaskTrackingRow> { Row("West", (2, "10%")) }; // redrawn at the same size
+                Assert.Equal(new[] { "West" }, Ui.Texts(r.Control.GetChildAt(2)));
+                Assert.Equal(730, Ui.Frame(r.Control.GetChildAt(1)).TopMargin);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }
