@@ -59,7 +59,8 @@ namespace Droid.Tests
             Assert.Equal(80, Ui.Frame(Ui.Text(r, "Shelves")).TopMargin);
             Assert.Equal(Resource.Drawable.ic_plus, Ui.All(r).OfType<ImageView>().Single().ImageResource);
         }
-            [Fact]
+
+        [Fact]
         public void Tracking_ShowsLocationsTasksPercentCellsAndTheAverageEffortFooter_AndFoldsAParent()
         {
             var culture = CultureInfo.CurrentCulture;

@@ -407,7 +407,7 @@ namespace ElvoRa.Droid.Renderers
 
 			if (string.IsNullOrEmpty(box.Abbreviation) == false)
 			{
-				if (textView.Paint.MeasureText(box.Text) > box.Bounds.Width)
+				if (textView.Paint.MeasureText(box.Text) > Extensions.DipToPx(box.Bounds.Width))
 				{
 					text = box.Abbreviation;
 				}
