@@ -28,8 +28,6 @@ namespace Android.Graphics
         public byte G => (byte)(argb >> 8);
         public byte B => (byte)argb;
 
-        public int ToArgb() => argb;
-
         public static Color Black => new Color(unchecked((int)0xFF000000));
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
         public static Color Transparent => new Color(0);
@@ -103,7 +101,6 @@ namespace Android.Graphics
         /// <summary>The family asked for (stand-in: read by the host).</summary>
         public string FamilyName { get; }
         public TypefaceStyle Style { get; }
-        public bool IsBold => (Style & TypefaceStyle.Bold) != 0;
 
         public static Typeface Default { get; } = new Typeface("sans-serif", TypefaceStyle.Normal);
         public static Typeface DefaultBold { get; } = new Typeface("sans-serif", TypefaceStyle.Bold);
@@ -119,7 +116,6 @@ namespace Android.Graphics
         {
             private readonly string name;
             private TileMode(string name) => this.name = name;
-            public static TileMode Clamp { get; } = new TileMode("CLAMP");
             public static TileMode Repeat { get; } = new TileMode("REPEAT");
             public static TileMode Mirror { get; } = new TileMode("MIRROR");
             public override string ToString() => name;
@@ -185,7 +181,6 @@ namespace Android.Graphics
             private Style(string name) => this.name = name;
             public static Style Fill { get; } = new Style("FILL");
             public static Style Stroke { get; } = new Style("STROKE");
-            public static Style FillAndStroke { get; } = new Style("FILL_AND_STROKE");
             public override string ToString() => name;
         }
 

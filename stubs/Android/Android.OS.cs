@@ -10,8 +10,6 @@ namespace Android.OS
 
         public bool IsEmpty => values.Count == 0;
 
-        public ICollection<string> KeySet() => values.Keys;
-
         public bool ContainsKey(string key) => values.ContainsKey(key);
 
         public void PutString(string key, string value) => values[key] = value;

@@ -90,11 +90,7 @@ namespace Android.Print
         public class WriteResultCallback : Java.Lang.Object
         {
             internal PageRange[] Pages;
-            internal bool Cancelled;
-
             public virtual void OnWriteFinished(PageRange[] pages) => Pages = pages;
-
-            public virtual void OnWriteCancelled() => Cancelled = true;
         }
     }
 
@@ -142,7 +138,6 @@ namespace Android.Print
                 using (var destination = new ParcelFileDescriptor(new Java.IO.FileDescriptor(job.OutputPath)))
                     documentAdapter.OnWrite(new[] { PageRange.AllPages }, destination, signal, write);
                 job.IsCompleted = write.Pages != null;
-                job.IsCancelled = write.Cancelled;
             }
             else
             {

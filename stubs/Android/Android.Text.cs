@@ -11,7 +11,6 @@ namespace Android.Text
             private readonly string name;
             private TruncateAt(string name) => this.name = name;
             public static TruncateAt Start { get; } = new TruncateAt("START");
-            public static TruncateAt Middle { get; } = new TruncateAt("MIDDLE");
             public static TruncateAt End { get; } = new TruncateAt("END");
             public override string ToString() => name;
         }

@@ -114,8 +114,6 @@ namespace Android.Widget
             }
 
             public static BufferType Normal { get; } = new BufferType();
-            public static BufferType Spannable { get; } = new BufferType();
-            public static BufferType Editable { get; } = new BufferType();
         }
     }
 
@@ -139,8 +137,6 @@ namespace Android.Widget
         public Switch(Context context) : base(context)
         {
         }
-
-        public bool Checked { get; set; }
     }
 
     public class ImageView : View

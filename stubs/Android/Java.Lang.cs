@@ -6,8 +6,6 @@ namespace Java.Lang
 {
     public partial class Object : IDisposable
     {
-        public IntPtr Handle { get; protected set; }
-
         public void Dispose()
         {
             Dispose(true);
