@@ -86,6 +86,8 @@ public class ShiftExchangeTests
         var deps = new List<EmployeeDepartment> { new() { EmployeeID = 7, PrimaryDepartmentID = 10, SecondaryDepartmentIDs = new() { 11 } } };
         Assert.True(ShiftExchangeItem.IsDepartmentQualified(Emp(), Item(Ea(480, 600, dept: 10), Ea(600, 700, dept: 11), Ea(700, 800)), deps));
         Assert.False(ShiftExchangeItem.IsDepartmentQualified(Emp(), Item(Ea(480, 600, dept: 12)), deps));
+        Assert.False(ShiftExchangeItem.IsDepartmentQualified(Emp(), Item(Ea(480, 600, dept: 10), Ea(600, 700, dept: 12)), deps)); // each activity counts, in any order
+        Assert.False(ShiftExchangeItem.IsDepartmentQualified(Emp(), Item(Ea(480, 600, dept: 12), Ea(600, 700, dept: 10)), deps));
         Assert.True(ShiftExchangeItem.IsDepartmentQualified(Emp(), Item(Ea(480, 600)), new()));
         Assert.False(ShiftExchangeItem.IsDepartmentQualified(Emp(), Item(Ea(480, 600, dept: 10)), new()));
     }
@@ -96,10 +98,10 @@ public class ShiftExchangeTests
         var departments = new List<Department> { new() { DepartmentID = 1, IsStoreLevel = true }, new() { DepartmentID = 10 }, new() { DepartmentID = 11 } };
         var taker = new EmployeeDepartment { EmployeeID = 8, PrimaryDepartmentID = 10 };
         var giver = new EmployeeDepartment { EmployeeID = 7, PrimaryDepartmentID = 11 };
-        ShiftExchangeItem Shift(int? dept, ShiftExchangeType type = ShiftExchangeType.Given) => new()
+        ShiftExchangeItem Shift(int? dept, ShiftExchangeType type = ShiftExchangeType.Given, int taken = 10) => new()
         {
             GivenShift = new() { Ea(480, 900, dept: dept) }, GivenShiftEmployeeID = 7, TakenShiftEmployeeID = 8, ShiftExchangeType = type,
-            TakenShift = new() { Ea(480, 900, dept: 10) },
+            TakenShift = new() { Ea(480, 900, dept: taken) },
         };
         Assert.True(ShiftExchangeItem.CanAcceptDepartmentShift(departments, new List<EmployeeDepartment>(), Shift(11)));
         Assert.True(ShiftExchangeItem.CanAcceptDepartmentShift(departments, new[] { taker, giver }, Shift(10)));
@@ -109,6 +111,9 @@ public class ShiftExchangeTests
         Assert.False(ShiftExchangeItem.CanAcceptDepartmentShift(departments, new[] { taker, giver }, Shift(10, ShiftExchangeType.Exchange)));
         giver.SecondaryDepartmentIDs.Add(10);
         Assert.True(ShiftExchangeItem.CanAcceptDepartmentShift(departments, new[] { taker, giver }, Shift(10, ShiftExchangeType.Exchange)));
+        var giverIn10 = new EmployeeDepartment { EmployeeID = 7, PrimaryDepartmentID = 10 };
+        taker.SecondaryDepartmentIDs.Add(11);
+        Assert.False(ShiftExchangeItem.CanAcceptDepartmentShift(departments, new[] { taker, giverIn10 }, Shift(10, ShiftExchangeType.Exchange, taken: 11))); // the giver can't work the shift taken in exchange
     }
 
     [Fact]

@@ -181,7 +181,8 @@ public class TAUtilityTests
         Assert.Contains("ChangeType=\"3\" Date=\"" + TA.Day.ToString("s") + "\" EmployeeID=\"7\"  Num=\"1\"  Type=\"0\" TAReconciliationID=\"9\"", xml);
         Assert.Equal(3, xml.Split("<taItem").Length - 1); // the second row has nothing to save
         header.TAWorkerID = 12;
-        Assert.Contains("TaWorkerID=12/>", TAUtility.GetTAXml(vms));
+        xml = TAUtility.GetTAXml(vms);
+        Assert.Equal("12", (string)System.Xml.Linq.XDocument.Parse(xml).Root!.Elements().First().Attribute("TaWorkerID")); // well-formed, TaWorkerID quoted
     }
 
     [Theory]

@@ -179,6 +179,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 // Activities without a department fit any employee.
                 if (shift[i].DepartmentID != null)
                 {
+                    departmentMatch = false;
                     if (shift[i].DepartmentID == ed.PrimaryDepartmentID)
                     {
                         departmentMatch = true;
@@ -832,8 +833,8 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 }
             }
 
-            // For an exchange, the giving employee's departments are also compared with the
-            // shift's departments. The result is false if the taken shift has no known department.
+            // For an exchange, the giving employee must also cover every department in the
+            // taken shift. The result is false if the taken shift has no known department.
             if (shift.ShiftExchangeType == ShiftExchangeType.Exchange && storeLevelRequiredInGivenShift == true)
             {
                 var takenShiftDepartments = departments.Where(x => shift.TakenShift.Any(y => y.DepartmentID == x.DepartmentID)).Distinct();
@@ -843,7 +844,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                     givenEmployeeDepartments != null)
                 {
                     if (
-                        givenShiftDepartments.Select(x => x.DepartmentID).Intersect(givenEmployeeDepartments.Select(x => x.DepartmentID)).Count() == givenShiftDepartments.Count())
+                        takenShiftDepartments.Select(x => x.DepartmentID).Intersect(givenEmployeeDepartments.Select(x => x.DepartmentID)).Count() == takenShiftDepartments.Count())
                     {
                         return true;
                     }

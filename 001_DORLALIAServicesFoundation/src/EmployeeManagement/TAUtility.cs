@@ -1358,8 +1358,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
         /// <summary>
         /// Serializes the items to a &lt;ta&gt; XML string of &lt;taItem/&gt; elements. Worker
         /// items are always written with ChangeType 1, other items only when changed, and items in
-        /// TaShiftToRemove with ChangeType 3. The attribute values are not XML-escaped. TaWorkerID
-        /// is written without quotes.
+        /// TaShiftToRemove with ChangeType 3. The attribute values are not XML-escaped.
         /// </summary>
         public static string GetTAXml(List<TAViewModel> taViewModels)
         {
@@ -1407,7 +1406,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                                     }
                                 }
                             }
-                            tempXML.AppendFormat("<taItem {0} ChangeType=\"{1}\" Date=\"{2}\" EmployeeID=\"{3}\" {4} Num=\"{5}\" {6} Type=\"{7}\" {8} {9} {10} {11} {12} {13} TaWorkerID={14}/>"
+                            tempXML.AppendFormat("<taItem {0} ChangeType=\"{1}\" Date=\"{2}\" EmployeeID=\"{3}\" {4} Num=\"{5}\" {6} Type=\"{7}\" {8} {9} {10} {11} {12} {13} TaWorkerID=\"{14}\"/>"
                                 , ta.BreakNum != null ? "BreakNum=\"" + ta.BreakNum.ToString() + "\"" : string.Empty
                                 , (1).ToString()
                                 , ta.Date.ToString("s")
