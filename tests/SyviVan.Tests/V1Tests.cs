@@ -57,17 +57,22 @@ namespace SyviVan.Tests
             Assert.Equal(shown, entry.Text.TrimEnd('\u202F', ' '));
         }
 
-        [Fact]
-        public void Unparseable_text_clears_Time_and_AMPM_without_a_time_does_nothing()
+        [Theory]
+        [InlineData("soon")]
+        [InlineData("")]
+        public void Unparseable_or_empty_text_clears_Time_and_AMPM_without_a_time_does_nothing(string typed)
         {
             Ui.Culture("en-US");
             var (ts, entry, picker, selected) = Make();
             ts.Time = TimeSpan.Parse("9:00");
+            var shown = entry.Text;
 
-            Ui.Type(entry, "soon");
+            Ui.Type(entry, typed);
             picker.SelectedIndex = 1;
             Assert.Equal((null, ""), (ts.Time, entry.Text));
             Assert.Equal(new TimeSpan?[] { null }, selected);
+            Ui.Type(entry, shown);  // the text shown before is parsed again
+            Assert.Equal(TimeSpan.Parse("9:00"), ts.Time);
         }
 
         [Fact]

@@ -139,9 +139,10 @@ namespace SyviVan.Tests
         [InlineData("0", "00", false)]  // the buttons stop at the limits
         [InlineData("23", "59", true)]
         [InlineData("", "", true)]      // and do nothing on an empty field
-        public void Plus_and_minus_stop_at_the_limits(string h, string m, bool up)
+        [InlineData("12", "59", true, "en-US")]  // a 12-hour field stops at 12
+        public void Plus_and_minus_stop_at_the_limits(string h, string m, bool up, string culture = "de-DE")
         {
-            Ui.Culture("de-DE");
+            Ui.Culture(culture);
             var (page, ts, _) = Make(null);
             var d = Open(page, ts);
             (d.Hour.Text, d.Minute.Text) = (h, m);

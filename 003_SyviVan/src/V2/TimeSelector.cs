@@ -385,11 +385,11 @@ namespace SyviVan.V2 {
         }
 
         /// <summary>
-        /// The limit of 23 applies in both modes, so a 12-hour field can step past 12.
+        /// The hour stops at 23 in 24-hour mode and at 12 in 12-hour mode.
         /// </summary>
         private void HourUp(object sender, EventArgs e) {
             if (short.TryParse(hourEntry.Text, out short ht)) {
-                if (ht < 23) {
+                if (ht < (_24h ? 23 : 12)) {
                     ht = (short)(ht + 1);
                     hourEntry.Text = ht.ToString();
                 }

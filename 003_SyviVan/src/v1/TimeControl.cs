@@ -33,13 +33,11 @@ namespace SyviVan.v1 {
         }
 
         /// <summary>
-        /// Text that cannot be parsed clears Time, which clears the text. Empty text returns early
-        /// and keeps the previous Time.
+        /// Empty text or text that cannot be parsed clears Time, which clears the text.
         /// </summary>
         private void ProcessTime() {
             if (string.IsNullOrEmpty(this.Text)) {
-                this.Text = "";
-                return;
+                this.Time = null;
             } else {
                 var s = this.Text.ToString();
 
@@ -65,7 +63,7 @@ namespace SyviVan.v1 {
 
         private void UpdateEntry() {
             if (this.Time == null) {
-                this.Text = "";
+                this.Text = shown = "";
                 return;
             }
             var date = DateTime.Today.Add(this.Time.Value);
