@@ -8,11 +8,13 @@ using Android.OS;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+using ZXing.Mobile;
+
 namespace ElvoRa.Droid
 {
     /// <summary>
-    /// The activity Android starts: it brings up Xamarin.Forms and loads the app, and is reachable
-    /// through Instance for the helpers that need the activity.
+    /// The activity Android starts: it brings up Xamarin.Forms and the barcode scanner and loads the
+    /// app, and is reachable through Instance for the helpers that need the activity.
     /// </summary>
     [Activity(Label = "ElvoRa", MainLauncher = true)]
     public class MainActivity : FormsAppCompatActivity
@@ -31,6 +33,7 @@ namespace ElvoRa.Droid
             Instance = this;
 
             Forms.Init(this, bundle);
+            MobileBarcodeScanner.Initialize(Application);
             LoadApplication(new FenbeRo());
         }
 
@@ -38,6 +41,7 @@ namespace ElvoRa.Droid
         {
             if (requestCode == REQUEST_STORAGE)
                 RequestCallback?.Invoke(grantResults.Length > 0 && grantResults.All(result => result == Permission.Granted));
+            ZXing.Net.Mobile.Android.PermissionsHandler.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
         }

@@ -20,6 +20,9 @@ namespace Android.App
     public class Application : Context
     {
         public static Context Context { get; } = new Application();
+
+        /// <summary>The activity in front (the one created last).</summary>
+        internal Activity CurrentActivity { get; set; }
     }
 
     public partial class Activity
@@ -28,6 +31,8 @@ namespace Android.App
         static Activity() => HostDevice.StartProcess();
 
         public override Context ApplicationContext => Application.Context;
+
+        public Application Application => (Application)Application.Context;
 
         /// <summary>What Android calls with the user's answer to a permission request.</summary>
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)

@@ -12,6 +12,10 @@ namespace Android.App
         }
 
         /// <summary>Lets the host run the creation as Android would.</summary>
-        public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        public void PerformCreate(Bundle savedInstanceState)
+        {
+            Application.CurrentActivity = this;
+            OnCreate(savedInstanceState);
+        }
     }
 }

@@ -5,6 +5,7 @@ namespace Android
     {
         public static class Permission
         {
+            public const string Camera = "android.permission.CAMERA";
             public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
             public const string UseFingerprint = "android.permission.USE_FINGERPRINT";
             public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";

@@ -93,11 +93,17 @@ namespace AndroidX.Core.Hardware.Fingerprint
 
         public bool HasEnrolledFingerprints => HostDevice.HasFingerprintSensor && HostDevice.EnrolledFingerprints > 0;
 
-        /// <summary>Starts listening on the sensor; a device without one does nothing.</summary>
+        /// <summary>
+        /// Starts listening on the sensor; a device without one does nothing. The cipher's key must
+        /// be one the AndroidKeyStore holds.
+        /// </summary>
         public void Authenticate(CryptoObject crypto, int flags, AndroidX.Core.OS.CancellationSignal cancel, AuthenticationCallback callback, Handler handler)
         {
-            if (IsHardwareDetected)
-                session = (crypto, cancel, callback);
+            if (!IsHardwareDetected)
+                return;
+            if (crypto?.Cipher != null && !Java.Security.KeyStore.AndroidKeyStore.ContainsValue(crypto.Cipher.Key))
+                throw new Java.Lang.IllegalArgumentException("Crypto primitive not backed by AndroidKeyStore provider");
+            session = (crypto, cancel, callback);
         }
 
         /// <summary>A finger on the sensor: the listening prompt, unless cancelled, hears whether it matched.</summary>
@@ -108,6 +114,8 @@ namespace AndroidX.Core.Hardware.Fingerprint
                 session = default;
             if (current.callback == null || current.cancel?.IsCanceled == true)
                 return;
+            if (match && current.crypto?.Cipher != null)
+                current.crypto.Cipher.UserAuthenticated = true;
             if (match)
                 current.callback.OnAuthenticationSucceeded(new AuthenticationResult(current.crypto));
             else

@@ -1,6 +1,7 @@
 // The device the Android host stand-in runs on (not an Android API): plain settable state that a
 // test or the example sets, as a person would set up a phone. Out of the box it is a device with
-// nothing enrolled, pushed, scanned or granted, no secure lock screen and no app that opens files.
+// nothing enrolled, pushed, scanned or granted, no key stored, no secure lock screen and no app
+// that opens files.
 // Its storage is a real folder on this machine.
 using System.Collections.Generic;
 using System.IO;
@@ -71,6 +72,7 @@ namespace Android
             ViewerMimeTypes.Clear();
             StartedActivities.Clear();
             CameraFrame = null;
+            Java.Security.KeyStore.AndroidKeyStore.Clear();
             AndroidX.Core.Hardware.Fingerprint.FingerprintManagerCompat.EndSession();
         }
     }

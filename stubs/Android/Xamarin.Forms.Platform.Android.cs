@@ -132,12 +132,9 @@ namespace Xamarin.Forms.Platform.Android
     /// <summary>The activity that hosts a Forms application.</summary>
     public partial class FormsAppCompatActivity : global::Android.App.Activity
     {
-        public Application Application { get; private set; }
-
-        protected void LoadApplication(Application application)
+        protected void LoadApplication(Xamarin.Forms.Application application)
         {
-            Application = application ?? throw new ArgumentNullException(nameof(application));
-            Application.Current = application;
+            Xamarin.Forms.Application.Current = application ?? throw new ArgumentNullException(nameof(application));
         }
     }
 }

@@ -54,19 +54,25 @@ namespace Droid.Tests
         }
 
         [Fact]
-        public async Task QRCodeScanner_ReturnsScannedText_NullWhenNothingScanned()
+        public async Task QRCodeScanner_ReturnsScannedText_NullWhenNothingScannedOrCameraRefused()
         {
             var scanner = DependencyService.Get<IQRCodeScanner>();
-            Assert.Null(await scanner.ScanAsync());
+            Task<string> Scan() => scanner.ScanAsync().WaitAsync(TimeSpan.FromSeconds(10));  // the CAMERA answer must reach the scanner
+            HostDevice.UserGrantsPermissions = true;
+            Assert.Null(await Scan());
 
             var code = new QRCodeWriter().encode("STORE-0042", BarcodeFormat.QR_CODE, 120, 120);
             var pixels = new byte[120 * 120];
             for (int y = 0; y < 120; y++)
                 for (int x = 0; x < 120; x++)
                     pixels[y * 120 + x] = code[x, y] ? (byte)0 : (byte)255;
-            HostDevice.CameraFrame = new RGBLuminanceSource(pixels, 120, 120, RGBLuminanceSource.BitmapFormat.Gray8);
+            var frame = new RGBLuminanceSource(pixels, 120, 120, RGBLuminanceSource.BitmapFormat.Gray8);
+            HostDevice.CameraFrame = frame;
 
-            Assert.Equal("STORE-0042", await scanner.ScanAsync());
+            Assert.Equal("STORE-0042", await Scan());
+            HostDevice.Reset();
+            HostDevice.CameraFrame = frame;
+            Assert.Null(await Scan());  // CAMERA refused
         }
     }
 }

@@ -35,7 +35,13 @@ namespace Droid.Tests
             var helper = DependencyService.Get<IFingerprintHelper>();
             HostDevice.HasFingerprintSensor = true;
             HostDevice.EnrolledFingerprints = 1;
+            HostDevice.SecureLockScreen = true;
             int calls = 0;
+
+            var plain = Cipher.GetInstance("AES/CBC/PKCS7Padding");  // a key outside the AndroidKeyStore is refused
+            plain.Init(CipherMode.EncryptMode, KeyGenerator.GetInstance("AES").GenerateKey());
+            Assert.Throws<Java.Lang.IllegalArgumentException>(() => FingerprintManagerCompat.From(Android.App.Application.Context)
+                .Authenticate(new FingerprintManagerCompat.CryptoObject(plain), 0, new AndroidX.Core.OS.CancellationSignal(), new FingerprintAuthCallback(() => calls++), null));
 
             helper.ReadFingerprint(() => calls++);
             HostDevice.TouchFingerprintSensor(enrolledFinger: false);
