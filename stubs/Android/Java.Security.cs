@@ -5,14 +5,11 @@ namespace Java.Security
 {
     public interface IKey
     {
-        string Algorithm { get; }
-
-        byte[] GetEncoded();
     }
 
     /// <summary>
     /// The "AndroidKeyStore": keys the device holds for the app under an alias, until the device is
-    /// reset. Its keys are made by the AndroidKeyStore KeyGenerator and never give out their bytes.
+    /// reset. Its keys are made by the AndroidKeyStore KeyGenerator.
     /// </summary>
     public class KeyStore : Java.Lang.Object
     {

@@ -22,13 +22,11 @@ namespace Javax.Crypto
 
     public class KeyGenerator : Java.Lang.Object
     {
-        private readonly string algorithm;
         private readonly bool androidKeyStore;
         private KeyGenParameterSpec spec;
 
-        private KeyGenerator(string algorithm, bool androidKeyStore)
+        private KeyGenerator(bool androidKeyStore)
         {
-            this.algorithm = algorithm;
             this.androidKeyStore = androidKeyStore;
         }
 
@@ -39,7 +37,7 @@ namespace Javax.Crypto
         {
             if (!string.Equals(algorithm, "AES", StringComparison.OrdinalIgnoreCase))
                 throw new NoSuchAlgorithmException(algorithm + " KeyGenerator not available");
-            return new KeyGenerator(algorithm, provider == "AndroidKeyStore");
+            return new KeyGenerator(provider == "AndroidKeyStore");
         }
 
         public void Init(IAlgorithmParameterSpec @params) => spec = (KeyGenParameterSpec)@params;
@@ -52,12 +50,12 @@ namespace Javax.Crypto
         public ISecretKey GenerateKey()
         {
             if (!androidKeyStore)
-                return new SecretKey(algorithm, RandomNumberGenerator.GetBytes(16), null);
+                return new SecretKey(RandomNumberGenerator.GetBytes(16), null);
             if (spec == null)
                 throw new Java.Lang.IllegalStateException("Not initialized");
             if (spec.IsUserAuthenticationRequired && (!HostDevice.SecureLockScreen || HostDevice.EnrolledFingerprints == 0))
                 throw new Java.Lang.IllegalStateException("A secure lock screen and an enrolled fingerprint are needed to create keys requiring user authentication");
-            var key = new SecretKey(algorithm, RandomNumberGenerator.GetBytes(16), spec);
+            var key = new SecretKey(RandomNumberGenerator.GetBytes(16), spec);
             KeyStore.AndroidKeyStore[spec.KeystoreAlias] = key;
             return key;
         }
@@ -65,22 +63,16 @@ namespace Javax.Crypto
 
     internal class SecretKey : Java.Lang.Object, ISecretKey
     {
-        public SecretKey(string algorithm, byte[] key, KeyGenParameterSpec spec)
+        public SecretKey(byte[] key, KeyGenParameterSpec spec)
         {
-            Algorithm = algorithm;
             Material = key;
             Spec = spec;
         }
-
-        public string Algorithm { get; }
 
         internal byte[] Material { get; }
 
         /// <summary>The spec of a key the AndroidKeyStore holds; null for a plain key.</summary>
         internal KeyGenParameterSpec Spec { get; }
-
-        /// <summary>The key's bytes; a key the AndroidKeyStore holds gives none out.</summary>
-        public byte[] GetEncoded() => Spec == null ? (byte[])Material.Clone() : null;
     }
 
     public class Cipher : Java.Lang.Object
@@ -98,7 +90,7 @@ namespace Javax.Crypto
         }
 
         /// <summary>The key the cipher was readied with.</summary>
-        internal IKey Key { get; private set; }
+        internal SecretKey Key { get; private set; }
 
         /// <summary>A fingerprint matched for this cipher, as its key may need.</summary>
         internal bool UserAuthenticated { get; set; }
@@ -140,14 +132,15 @@ namespace Javax.Crypto
             aes = Aes.Create();
             aes.Key = secret.Material;
             aes.IV = RandomNumberGenerator.GetBytes(16);
-            (Key, UserAuthenticated) = (key, false);
+            Key = secret;
+            UserAuthenticated = false;
         }
 
         public byte[] DoFinal(byte[] input)
         {
             if (aes == null)
                 throw new Java.Lang.IllegalStateException("Cipher not initialized");
-            if (((SecretKey)Key).Spec?.IsUserAuthenticationRequired == true && !UserAuthenticated)
+            if (Key.Spec?.IsUserAuthenticationRequired == true && !UserAuthenticated)
                 throw new IllegalBlockSizeException("Key user not authenticated");
             if (padding == PaddingMode.None && input.Length % 16 != 0)
                 throw new IllegalBlockSizeException("error:1e00006a:Cipher functions:OPENSSL_internal:DATA_NOT_MULTIPLE_OF_BLOCK_LENGTH");
