@@ -1149,6 +1149,11 @@ namespace DORLALIA.Services.Foundation.Base.Estate
                 this.minBreak = zoneToUpdate.minBreak;
             }
 
+            if (this.secondBreakBehaviour != zoneToUpdate.secondBreakBehaviour)
+            {
+                this.secondBreakBehaviour = zoneToUpdate.secondBreakBehaviour;
+            }
+
             if (this.maxConsecutiveHours2 != zoneToUpdate.maxConsecutiveHours2)
             {
                 this.maxConsecutiveHours2 = zoneToUpdate.maxConsecutiveHours2;
@@ -1426,6 +1431,7 @@ namespace DORLALIA.Services.Foundation.Base.Estate
             clonedZone.overtimeThresholdByDay2 = this.overtimeThresholdByDay2;
             clonedZone.overtimeThresholdByWeek2 = this.overtimeThresholdByWeek2;
             clonedZone.minBreak = this.minBreak;
+            clonedZone.secondBreakBehaviour = this.secondBreakBehaviour;
             clonedZone.maxConsecutiveHours2 = this.maxConsecutiveHours2;
             clonedZone.minBreak2 = this.minBreak2;
             clonedZone.overtimeMultiplier2 = this.overtimeMultiplier2;
