@@ -120,8 +120,8 @@ namespace DORLALIA.Services.Foundation.Base.Mobile
         /// <summary>
         /// Sets the property whose name matches the given key, ignoring letter case. For example,
         /// "all_ok", "ALL_OK" and "All_OK" all set All_OK. A key that matches no public instance
-        /// property is silently ignored. A null name throws a NullReferenceException when ToUpper
-        /// is called on it.
+        /// property is silently ignored. A null name throws a NullReferenceException when
+        /// ToUpperInvariant is called on it.
         /// </summary>
         public void AddString(string name, string value)
         {
@@ -129,10 +129,10 @@ namespace DORLALIA.Services.Foundation.Base.Mobile
             // Login_LoginWithAzure. A property added later becomes settable by key with no change
             // here.
             PropertyInfo[] properties = typeof(TabletLoginLanguageStrings).GetProperties(BindingFlags.Public | BindingFlags.Instance);
-            // The loop does not stop at the first match. Keys are compared after ToUpper in the
-            // current culture, so two names differing only in case would both be set.
+            // The loop does not stop at the first match. Keys are compared after ToUpperInvariant,
+            // so two names differing only in case would both be set.
             foreach (PropertyInfo property in properties)
-                if (property.Name.ToUpper() == name.ToUpper())
+                if (property.Name.ToUpperInvariant() == name.ToUpperInvariant())
                     property.SetValue(this, value, null);
         }
         }
