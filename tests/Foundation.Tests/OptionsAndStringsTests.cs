@@ -67,11 +67,11 @@ namespace Foundation.Tests
         }
 
         [Fact]
-        public void ShiftExchangeExpiryUsesCurrentCulture()
+        public void ShiftExchangeExpiryUsesInvariantCulture()
         {
             using var scope = new CultureScope("de-DE");
             var o = new SystemOptions();
-            o.AddSystemOption("ShiftExchangeManagerExpirationHours", "1,5");
+            o.AddSystemOption("ShiftExchangeManagerExpirationHours", "1.5");
             Assert.Equal(1.5, o.ShiftExchangeManagerExpirationHours);
         }
 

@@ -1928,9 +1928,9 @@ namespace DORLALIA.Services.Foundation.Base.Options
                     this.FirstDayOfWeek = (DayOfWeek)Convert.ToInt32(value);
                     break;
                 case "ShiftExchangeManagerExpirationHours":
-                    // No culture is passed, so the current culture decides the decimal separator.
-                    // "1.5" can parse differently on a server that uses a comma.
-                    this.ShiftExchangeManagerExpirationHours = Convert.ToDouble(value);
+                    // The invariant culture is used, so a dot is the decimal separator on every
+                    // server.
+                    this.ShiftExchangeManagerExpirationHours = Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case "AcknowledgeScheduleBeforePosting":
                     this.AcknowledgeScheduleBeforePosting = Boolean.Parse(value);
