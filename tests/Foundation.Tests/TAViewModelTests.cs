@@ -90,6 +90,16 @@ public class TAViewModelTests
     }
 
     [Fact]
+    public void Generate_pairs_the_remaining_punches_with_each_break_in_order()
+    {
+        var shift = new List<EmployeeActivity> { TA.Ea(1, 480, 600), TA.Ea(3, 600, 615), TA.Ea(1, 615, 720), TA.Ea(3, 720, 750), TA.Ea(1, 750, 960) };
+        var vm = Assert.Single(TA.Gen(TA.Clocks(TA.Day, 480, 640, 655, 800, 830, 960), shift));
+
+        Assert.Equal(new short?[] { 640, 800 }, vm.Breaks.Select(b => b.ClockedStart));
+        Assert.Equal(new short?[] { 655, 830 }, vm.Breaks.Select(b => b.ClockedEnd));
+    }
+
+    [Fact]
     public void Generate_sets_reasons_on_rows_not_yet_saved()
     {
         var late = Assert.Single(TA.Gen(TA.Clocks(TA.Day, 480, 990), new List<EmployeeActivity> { TA.Ea(1, 480, 960) }));

@@ -587,7 +587,7 @@ namespace DORLALIA.Client.Scheduling.Classes
                 {
                     foreach (var ta in TaShift)
                     {
-                        if (ta.EmployeeDecision.TimeCardStatus == TimeCardStatus.Disputed)
+                        if (ta.EmployeeDecision != null && ta.EmployeeDecision.TimeCardStatus == TimeCardStatus.Disputed)
                         {
                             return true;
                         }
@@ -1444,10 +1444,10 @@ namespace DORLALIA.Client.Scheduling.Classes
                         vmBreak.ClockedPaid = vmBreak.ScheduledPaid;
                         vmBreak.DateTime = date.AddMinutes(vmBreak.ScheduledStart.Value);
                         // Unreconciled scheduled breaks take the remaining punches in pairs, in
-                        // order, when there are exactly two per break. Otherwise each takes the
+                        // order, when there are exactly two per break still to match. Otherwise each takes the
                         // nearest punches within TAInterval, and reversed in and out times are
                         // swapped.
-                        if (scheduledBreaks.Count * 2 == cioShift.Count)
+                        if ((scheduledBreaks.Count - i) * 2 == cioShift.Count)
                         {
                             vmBreak.ClockedStart = Convert.ToInt16((cioShift.First().Clock - date).TotalMinutes);
                             cioShift.Remove(cioShift.First());
@@ -2010,7 +2010,7 @@ namespace DORLALIA.Client.Scheduling.Classes
                 vm.End = (short)0;
                 if (vm.TaShift != null)
                 {
-                    vm.TaShift.ForEach(tas => { tas.AdditionalClockIDs.Clear(); tas.StartClockID = null; tas.EndClockID = null; });
+                    vm.TaShift.ForEach(tas => { if (tas.AdditionalClockIDs != null) { tas.AdditionalClockIDs.Clear(); } tas.StartClockID = null; tas.EndClockID = null; });
                 }
                 vm.ClockedStart = null;
                 vm.ClockedEnd = null;
