@@ -136,6 +136,7 @@ public class PayrollTests
     [Theory]
     [InlineData(2, new[] { DayOfWeek.Monday, DayOfWeek.Wednesday })]
     [InlineData(1, new[] { DayOfWeek.Monday })]
+    [InlineData(0, new DayOfWeek[0])]
     public void GetDaysForTieredOT_takes_the_longest_overtime_days(byte limit, DayOfWeek[] expected)
     {
         var m = new EmployeeMinutes();

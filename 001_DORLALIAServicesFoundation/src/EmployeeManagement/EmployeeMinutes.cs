@@ -91,7 +91,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             for (int i = 0; i < dailyMinutesSortedList.Count; i++)
             {
                 // Days with no overtime minutes are passed over and do not count toward the limit.
-                if (dailyMinutesSortedList[i].OvertimeMinutes > 0)
+                if (dailyMinutesSortedList[i].OvertimeMinutes > 0 && currentTier1OTDays < allowedDayForT1OT)
                 {
                     eligibleDays.Add(dailyMinutesSortedList[i].DayOfWeek); // for T1 OT
                     currentTier1OTDays++;
