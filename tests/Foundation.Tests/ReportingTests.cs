@@ -79,9 +79,9 @@ namespace Foundation.Tests
             Assert.True(a.IsEqual(b));
             Assert.False(a.IsEqual(new DatePeriod { Start = d, End = d.AddDays(6), IsCompany = true }));
             var clone = a.Clone();
-            Assert.Null(clone.Dates);
-            Assert.False(clone.IsCompany);
-            Assert.False(a.IsEqual(clone));
+            Assert.Equal("2024-03-04", clone.Dates);
+            Assert.True(clone.IsCompany);
+            Assert.True(a.IsEqual(clone));
         }
 
         [Fact]

@@ -196,8 +196,7 @@ namespace DORLALIA.Services.Foundation.Reporting
             //Neither have dates
             if (string.IsNullOrEmpty(dates) && string.IsNullOrEmpty(dp.dates))
             {
-                // Without a dates string, Start and End are compared. IsCompany is included here
-                // but is not copied by Clone.
+                // Without a dates string, Start and End are compared. IsCompany is included here.
                 if (dp.Start == Start && dp.End == End && dp.Type == Type && dp.Value == Value && dp.IsCurrent == IsCurrent && dp.isTrend == isTrend && dp.isRolling == isRolling && dp.isCompany == isCompany && dp.usesLYData == usesLYData && dp.kPIUsesLYData == kPIUsesLYData && dp.isCompChange == isCompChange)
                 {
                     return true;
@@ -273,16 +272,17 @@ namespace DORLALIA.Services.Foundation.Reporting
         
         internal DatePeriod Clone()
         {
-            // The copy gets a new Id, and neither dates nor isCompany is copied, so a clone of a
-            // period with a dates string does not equal its source.
+            // The copy gets a new Id; every other setting is copied.
             DatePeriod retVal = new DatePeriod();
             retVal.type = type;
             retVal.value = value;
             retVal.isCurrent = isCurrent;
             retVal.start = start;
             retVal.end = end;
+            retVal.dates = dates;
             retVal.isTrend = isTrend;
             retVal.isRolling = isRolling;
+            retVal.isCompany = isCompany;
             retVal.usesLYData = usesLYData;
             retVal.kPIUsesLYData = kPIUsesLYData;
             retVal.isCompChange = isCompChange;
