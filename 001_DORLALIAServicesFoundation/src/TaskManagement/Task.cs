@@ -529,6 +529,7 @@ namespace DORLALIA.Services.Foundation.TaskManagement
             this.fileName = fileName;
             this.eventPostMortemID = eventPostMortemID;
             this.assignedToIDs = assignedToIDs;
+            this.AssignedTo = assignedTo;
             // Project/Task pictures
             this.taskPictures = new List<TaskPictures>();
             this.communicationID = communicationID;
