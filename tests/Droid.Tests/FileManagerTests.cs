@@ -56,14 +56,14 @@ namespace Droid.Tests
         }
 
         [Fact]
-        public async Task SaveFile_CopiesFromStreamPositionToDownloads_ReplacingAndSwallowingFailures()
+        public async Task SaveFile_CopiesFromStreamPositionToDownloads_ReplacingAndReportingFailures()
         {
             var target = Path.Combine(external, "Download", "export.txt");
             File.WriteAllText(target, "an older and longer file");
             var stream = new MemoryStream(new byte[] { 1, 2, 3, 4 }) { Position = 1 };
 
             await files.SaveFile(stream, "export.txt");
-            await files.SaveFile(new MemoryStream(Pdf), Path.Combine("no-such-folder", "x.txt"));
+            await Assert.ThrowsAsync<DirectoryNotFoundException>(() => files.SaveFile(new MemoryStream(Pdf), Path.Combine("no-such-folder", "x.txt")));
 
             Assert.Equal(new byte[] { 2, 3, 4 }, File.ReadAllBytes(target));
         }

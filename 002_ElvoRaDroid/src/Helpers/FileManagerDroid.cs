@@ -115,8 +115,8 @@ namespace ElvoRa.Droid.Helpers
 
         /// <summary>
         /// Writes to the public Downloads folder, replacing any file of the same name, and copies
-        /// from the stream's current position. Every exception is swallowed, so callers cannot tell
-        /// whether the save succeeded.
+        /// from the stream's current position. Any exception is passed on to the caller, so a failed
+        /// save is reported.
         /// </summary>
         public async Task SaveFile(Stream memoryStream, string fileName)
         {
@@ -132,6 +132,7 @@ namespace ElvoRa.Droid.Helpers
             catch (Exception)
             {
                 await Task.CompletedTask;
+                throw;
             }
         }
 
