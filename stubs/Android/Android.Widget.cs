@@ -39,11 +39,24 @@ namespace Android.Widget
         }
     }
 
-    /// <summary>Scrolls its content vertically.</summary>
+    /// <summary>Scrolls its content vertically; a drag moves it within the child's height.</summary>
     public class ScrollView : FrameLayout
     {
+        private float lastY;
+
         public ScrollView(Context context) : base(context)
         {
+        }
+
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (e.Action == MotionEventActions.Move)
+            {
+                var range = Math.Max(0, (GetChildAt(0)?.Height ?? 0) - Height);
+                ScrollTo(ScrollX, Math.Clamp(ScrollY + (int)(lastY - e.GetY()), 0, range));
+            }
+            lastY = e.GetY();
+            return true;
         }
 
         protected override int ChildSpec(int parentSpec, int childSize, bool vertical) =>

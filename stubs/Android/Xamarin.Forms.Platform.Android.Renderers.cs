@@ -145,6 +145,22 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
+    /// <summary>Renders a ScrollView as a native scroll view.</summary>
+    public class ScrollViewRenderer : global::Android.Widget.ScrollView, IVisualElementRenderer
+    {
+        private VisualElement element;
+
+        public ScrollViewRenderer(AContext context) : base(context)
+        {
+        }
+
+        VisualElement IVisualElementRenderer.Element => element;
+
+        AView IVisualElementRenderer.View => this;
+
+        public void SetElement(VisualElement element) => this.element = element;
+    }
+
     /// <summary>A standard renderer: creates its native control on first attach.</summary>
     public abstract class NativeControlRenderer<TView, TNativeView> : ViewRenderer<TView, TNativeView>
         where TView : View where TNativeView : AView

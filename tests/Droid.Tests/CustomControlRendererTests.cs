@@ -72,17 +72,20 @@ namespace Droid.Tests
         }
 
         [Theory]
-        [InlineData(true, true)]
-        [InlineData(false, false)]
-        public void ToggleScrollView_IgnoresTouch_WhenScrollingIsOff(bool scrollingEnabled, bool handled)
+        [InlineData(true, true, 40)]
+        [InlineData(false, false, 0)]
+        public void ToggleScrollView_IgnoresTouch_WhenScrollingIsOff(bool scrollingEnabled, bool handled, int scrolled)
         {
             var control = new ToggleScrollView { ScrollingEnabled = scrollingEnabled };
             var view = Render(control).View;
             Assert.IsType<CustomScrollViewRenderer>(view);
-            view.Clickable = true;
+            ((ViewGroup)view).AddView(new AView(view.Context) { LayoutParameters = new ViewGroup.LayoutParams(100, 300) });
+            view.Measure(AView.MeasureSpec.MakeMeasureSpec(100, MeasureSpecMode.Exactly), AView.MeasureSpec.MakeMeasureSpec(100, MeasureSpecMode.Exactly));
             view.Layout(0, 0, 100, 100);
 
-            Assert.Equal(handled, view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Down, (10, 10))));
+            Assert.Equal(handled, view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Down, (10, 60))));
+            view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Move, (10, 20)));
+            Assert.Equal(scrolled, view.ScrollY);
         }
 
         [Fact]

@@ -11,13 +11,13 @@ namespace ElvoRa.Droid.Renderers
     /// <summary>
     /// Touch input is consumed by the scroll view only while ScrollingEnabled is true.
     /// </summary>
-    class CustomScrollViewRenderer : VisualElementRenderer<ToggleScrollView>
+    class CustomScrollViewRenderer : ScrollViewRenderer
     {
         public CustomScrollViewRenderer(Context c) : base(c) { }
 
         public override bool OnTouchEvent(MotionEvent ev)
         {
-            if (Element.ScrollingEnabled)
+            if (((ToggleScrollView)((IVisualElementRenderer)this).Element).ScrollingEnabled)
             {
                 return base.OnTouchEvent(ev);
             }
