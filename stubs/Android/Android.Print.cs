@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's Android.Print namespace (Android does not run here). PrintManager plays
 // the print system: Print(jobName, adapter, attributes) drives the adapter as Android does (OnStart,
 // OnLayout, then OnWrite of all pages into a real file it gives, OnFinish) and returns the job, whose
-// OutputPath is that file.
+// OutputPath is that file; a write the adapter reports failed leaves the job failed.
 using System;
 using System.IO;
 using Android.Content;
@@ -90,7 +90,9 @@ namespace Android.Print
         public class WriteResultCallback : Java.Lang.Object
         {
             internal PageRange[] Pages;
+            internal bool Failed;
             public virtual void OnWriteFinished(PageRange[] pages) => Pages = pages;
+            public virtual void OnWriteFailed(string error) => Failed = true;
         }
     }
 
@@ -110,6 +112,7 @@ namespace Android.Print
         public PrintDocumentInfo DocumentInfo { get; internal set; }
         public bool IsCompleted { get; internal set; }
         public bool IsCancelled { get; internal set; }
+        public bool IsFailed { get; internal set; }
     }
 
     public class PrintManager : Java.Lang.Object
@@ -138,6 +141,7 @@ namespace Android.Print
                 using (var destination = new ParcelFileDescriptor(new Java.IO.FileDescriptor(job.OutputPath)))
                     documentAdapter.OnWrite(new[] { PageRange.AllPages }, destination, signal, write);
                 job.IsCompleted = write.Pages != null;
+                job.IsFailed = write.Failed;
             }
             else
             {

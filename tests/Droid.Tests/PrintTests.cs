@@ -29,13 +29,13 @@ namespace Droid.Tests
         }
 
         [Fact]
-        public void MissingFile_IsSwallowed_AndTheJobNeverCompletes()
+        public void MissingFile_FailsTheJob()
         {
             var job = new PrintManager(MainActivity.Instance, Path.Combine(folder, "spool"))
                 .Print("Gone", new FilePrintDocumentAdapter("gone.pdf", Path.Combine(folder, "gone.pdf")), null);
 
             Assert.False(job.IsCompleted);
-            Assert.False(job.IsCancelled);
+            Assert.True(job.IsFailed);
         }
 
         private class Layout : PrintDocumentAdapter.LayoutResultCallback

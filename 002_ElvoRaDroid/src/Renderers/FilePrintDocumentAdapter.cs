@@ -54,11 +54,13 @@ namespace ElvoRa.Droid.Renderers
                 // requested.
                 callback.OnWriteFinished(new[] { PageRange.AllPages });
             }
-            catch (FileNotFoundException)
+            catch (FileNotFoundException e)
             {
+                callback.OnWriteFailed(e.Message);
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
+                callback.OnWriteFailed(e.Message);
             }
         }
     }
