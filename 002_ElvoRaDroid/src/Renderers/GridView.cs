@@ -59,6 +59,8 @@ namespace ElvoRa.Droid.Renderers
 			RemoveAllViews();
 			// Cleared together with the views so that GetItem only returns views from this Draw.
 			BoxTextViewDictionary.Clear();
+			ImageViewExceptionButtonDictionary.Clear();
+			MinusButtonDictionary.Clear();
 
 			if (Items != null && (Items.Count > 0))
 			{
