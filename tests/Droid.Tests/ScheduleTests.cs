@@ -104,6 +104,10 @@ namespace Droid.Tests
             Assert.Equal(new[] { "Down 10 10", "Moved 30 10", "Up 30 10", "Down 30 10", "DoubleTapped 30 10", "Scrolled", "EmployeeTapped 10 55" }, actions);
             Assert.Equal((0, 50), (view.ScrollOffsetX, view.ScrollOffsetY));
             Assert.Equal(100, ((ViewGroup)view.GetChildAt(2)).ScrollY);
+
+            view.ScrollTo(40, 50);
+            Ui.Touch(r, MotionEventActions.Down, 20, 80 + 10); // the employee column never scrolls sideways
+            Assert.Equal("EmployeeTapped 10 55", actions.Last());
         }
 
         [Theory]

@@ -346,9 +346,9 @@ namespace ElvoRa.Droid.Renderers
 
         private void EmployeeTapped(object sender, TouchEventArgs e)
         {
-            // This uses the body scroll offsets rather than the left column's. That only agrees
-            // because the left column is kept vertically in step with the body.
-            var x = Extensions.PxToDip(GetAbsoluteX(e.Event.GetX()));
+            // The y position uses the body's vertical scroll offset rather than the left column's.
+            // That only agrees because the left column is kept vertically in step with the body.
+            var x = Extensions.PxToDip(e.Event.GetX());
             var y = Extensions.PxToDip(GetAbsoluteY(e.Event.GetY()));
 
             scheduleControl.EmployeeTapped(Convert.ToInt32(x), Convert.ToInt32(y));
