@@ -59,6 +59,9 @@ namespace Droid.Tests
 
                 view.Date = new DateTime(2023, 1, 2);
                 Assert.Contains(Ui.Draw(r), o => o.Name == "DrawText" && (string)o.Args[0] == "Week 1");
+
+                CultureInfo.CurrentCulture = new CultureInfo("ja-JP"); // one-letter day names
+                Assert.Contains(Ui.Draw(r), o => o.Name == "DrawText" && (string)o.Args[0] == "月");
             }
             finally
             {

@@ -423,7 +423,7 @@ namespace ElvoRa.Droid.Renderers
             string[] dates = new string[7];
             for(int i = 0; i < 7; i++)
             {
-                dates[i] = week.WeekStartingDate.AddDays(i).ToString("ddd").Substring(0, 2);
+                dates[i] = new string(week.WeekStartingDate.AddDays(i).ToString("ddd").Take(2).ToArray());
             }
             return dates;
         }
