@@ -111,6 +111,7 @@ namespace SyviVan.Tests
         [InlineData("en-US", "15", "3", 1)]  // 13 to 23 become 1 to 11 PM
         [InlineData("en-US", "0", "1", 0)]   // 12-hour fields run from 1
         [InlineData("en-US", "12", "12", 0)]
+        [InlineData("en-US", "25", "", 0)]   // 24 or more is cleared
         [InlineData("en-US", "x", "", 0)]
         [InlineData("de-DE", "-3", "0", -1)]
         public void Hour_is_clamped_when_its_field_is_left(string culture, string typed, string shown, int half)

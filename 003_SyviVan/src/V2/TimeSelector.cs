@@ -335,10 +335,10 @@ namespace SyviVan.V2 {
                         if (ht > 12 && ht < 24) {
                             ht -= 12;
                             ampmPicker.SelectedIndex = 1;
-                        } else {
-                            // This clearing is overwritten by the assignment after the if, so 12
-                            // and values of 24 or more stay in the field.
+                        } else if (ht >= 24) {
+                            // Values of 24 or more are cleared; 12 stays in the field.
                             hourEntry.Text = "";
+                            return;
                         }
                     } else {
                         // In 12-hour mode 0 and negative values become 1.
