@@ -75,6 +75,21 @@ namespace Foundation.Tests
             Assert.Equal(1.5, o.ShiftExchangeManagerExpirationHours);
         }
 
+        [Fact]
+        public void KeysAndValuesWithAnIMatchInATurkishCulture()
+        {
+            using var scope = new CultureScope("tr-TR");
+            var o = new SystemOptions();
+            o.AddSystemOption("TAExtendSide", "right");
+            Assert.Equal(Side.Right, o.TAExtendSide);
+            var s = new TabletLanguageStrings();
+            s.AddString("storevisit_auditscoretotal", "Toplam");
+            Assert.Equal("Toplam", s.StoreVisit_AuditScoreTotal);
+            var l = new TabletLoginLanguageStrings();
+            l.AddString("login_loginwithazure", "Azure");
+            Assert.Equal("Azure", l.Login_LoginWithAzure);
+        }
+
         // J6
         [Fact]
         public void AddStringSetsPropertyByKeyIgnoringCase()

@@ -1384,10 +1384,9 @@ namespace DORLALIA.Services.Foundation.Base.Mobile
             // same value.
             foreach (System.Reflection.PropertyInfo prop in typeof(TabletLanguageStrings).GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
             {
-                // Both sides are upper-cased with the current culture before comparing, so the
-                // match depends on the culture of the calling thread as well as on the characters.
-                // Changing this to an ordinal or invariant comparison changes which keys match.
-                if (prop.Name.ToUpper() == name.ToUpper())
+                // Both sides are upper-cased with the invariant culture before comparing, so a
+                // key with an i matches in a Turkish culture too.
+                if (prop.Name.ToUpperInvariant() == name.ToUpperInvariant())
                 {
                     // SetValue passes a string into the property. That works only because every
                     // public property here is a string, which is the rule the class summary

@@ -1432,7 +1432,7 @@ namespace DORLALIA.Services.Foundation.Base.Options
                 case "TAExtendSide":
                     // Only "right", in any case, selects Right. Every other value, including
                     // empty, selects Left.
-                    if (value.ToUpper() == "RIGHT")
+                    if (value.ToUpperInvariant() == "RIGHT")
                         this.taExtendSide = Side.Right;
                     else
                         this.taExtendSide = Side.Left;
