@@ -13,7 +13,6 @@ namespace Foundation.Tests
 {
     public class AtAGlanceAndContentTests
     {
-        // J52
         [Fact]
         public void RecurrenceDaysRoundTrip()
         {
@@ -30,7 +29,6 @@ namespace Foundation.Tests
             Assert.Null(new Recurrence(RecurrenceType.Quarter, 1, "1", RecurrenceRange.EndBy, null).GetRecurrenceDays());
         }
 
-        // J53
         [Fact]
         public void DailyContentCollectsTasksEventsAndTargets()
         {
@@ -52,7 +50,6 @@ namespace Foundation.Tests
             Assert.Null(DailyContent.GetDailyContent(kpis, 3, week, true));
         }
 
-        // J54
         [Fact]
         public void DataIntegrityRowsCarryKpiFormats()
         {
@@ -73,7 +70,6 @@ namespace Foundation.Tests
             Assert.Equal(new DateTime(2024, 3, 4, 0, 30, 0), c.DataValues[1].Date);
         }
 
-        // J55
         [Fact]
         public void DecisionTreeTranslationParsesNodes()
         {
@@ -97,7 +93,6 @@ namespace Foundation.Tests
             Assert.Equal(0, new DecisionTreeNode { Value = "n/a" }.DoubleValue);
         }
 
-        // J56
         [Fact]
         public void CommunicationDocumentsBecomeBoardAttachments()
         {

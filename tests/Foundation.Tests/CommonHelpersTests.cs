@@ -9,7 +9,6 @@ namespace Foundation.Tests
 {
     public class CommonHelpersTests
     {
-        // J15
         [Fact]
         public void ListsSerializeToDelimitedText()
         {
@@ -45,7 +44,6 @@ namespace Foundation.Tests
             Assert.Throws<IndexOutOfRangeException>(() => HelperFunctions.GetCustomDistributionString(days.Take(3).ToArray()));
         }
 
-        // J16
         [Fact]
         public void NumbersAreSanitizedAndFormatted()
         {
@@ -96,7 +94,6 @@ namespace Foundation.Tests
             Assert.Equal(service, ServiceHelperFunctions.RoundToQuarter(value));
         }
 
-        // J17
         [Fact]
         public void TextHelpers()
         {
@@ -110,7 +107,6 @@ namespace Foundation.Tests
             Assert.Equal("&lt;a href=&quot;x&amp;y&quot; t=&apos;1&apos;&gt;", HelperFunctions.EscapeXML("<a href=\"x&y\" t='1'>"));
         }
 
-        // J18
         [Fact]
         public void DayNamesFollowFirstDayOfWeekAndCulture()
         {
@@ -148,7 +144,6 @@ namespace Foundation.Tests
             Assert.Equal(TimeSpan.Zero, HelperFunctions.Today.TimeOfDay);
         }
 
-        // J19
         [Theory]
         [InlineData(15, 580, 570)]
         [InlineData(30, 580, 570)]
@@ -176,7 +171,6 @@ namespace Foundation.Tests
             Assert.Equal(expected, HelperFunctions.AdjustSlotToMinutesPerSlot((short)slot, (short)minutesPerSlot, isStart, checkMidnight));
         }
 
-        // J20
         [Fact]
         public void TemperaturesConvertOnlyWhenUnitsDiffer()
         {
@@ -189,7 +183,6 @@ namespace Foundation.Tests
             Assert.Equal(212m, HelperFunctions.ConvertToFahrenheit(100));
         }
 
-        // J22
         [Fact]
         public void OpeningAndClosingWindows()
         {
@@ -227,7 +220,6 @@ namespace Foundation.Tests
             Assert.Equal(400, TimeZoneHelper.GetBusinessSlot(400, 360));
         }
 
-        // J23
         [Fact]
         public void LocalTimesConvertToUtcUnlessInvalidOrAmbiguous()
         {

@@ -7,7 +7,6 @@ namespace Foundation.Tests
 {
     public class EmployeeAndSchedulingTests
     {
-        // J42
         [Theory]
         [InlineData(2024, 2, 1, 2)]
         [InlineData(2024, 3, 1, 3)]
@@ -22,7 +21,6 @@ namespace Foundation.Tests
             Assert.Equal(4, new PayrollEmployee { EmployeeStatusID = 4 }.GetEmployeeStatusForDate(new DateTime(y, m, d)));
         }
 
-        // J46
         [Fact]
         public void BalancesAreKeptPerDateAndUpdatedInPlace()
         {
@@ -39,7 +37,6 @@ namespace Foundation.Tests
             Assert.Equal(6, entry.VacationBalance);
         }
 
-        // J47
         [Theory]
         [InlineData(PunchTypes.In, "E")]
         [InlineData(PunchTypes.BreakIn, "E")]
@@ -73,7 +70,6 @@ namespace Foundation.Tests
             Assert.Null(c.ESSSchFlag);
         }
 
-        // J48
         [Theory]
         [InlineData(TotalHoursAllocationTypes.Absolute, HoursAllocationTypes.NonSellingHoursPercent, 40, 25, 30)]
         [InlineData(TotalHoursAllocationTypes.Absolute, HoursAllocationTypes.NonSellingHoursAbsolute, 40, 8, 32)]

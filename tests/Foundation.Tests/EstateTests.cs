@@ -16,7 +16,6 @@ namespace Foundation.Tests
             return z;
         }
 
-        // J8
         [Fact]
         public void CloneThenApplyDifferencesCopiesEdits()
         {
@@ -55,7 +54,6 @@ namespace Foundation.Tests
             Assert.Empty(z.ZoneRules);
         }
 
-        // J9
         [Fact]
         public void OvertimeThresholdByWeekFallsBackToWeekly()
         {
@@ -79,7 +77,6 @@ namespace Foundation.Tests
             Assert.Equal(1.5, z.GetHolidayMultiplier(2));
         }
 
-        // J10
         [Fact]
         public void PayrollCalendarUpdatesExactDateOrAppends()
         {
@@ -92,7 +89,6 @@ namespace Foundation.Tests
             Assert.Equal(2, cal.PayrollCalendarDates.Count);
         }
 
-        // J11
         [Fact]
         public void TimeZonesSortByBaseOffsetWithNullsFirst()
         {
@@ -105,7 +101,6 @@ namespace Foundation.Tests
             Assert.Equal(1, TimeZoneInformation.Compare(Tz("x", 1), null));
         }
 
-        // J12
         [Fact]
         public void AddRateRejectsDuplicateCurrency()
         {

@@ -19,7 +19,6 @@ namespace Foundation.Tests
         private static StatisticsNote Note(byte week, DateTime date, string text) =>
             new StatisticsNote(1, 1, null, 2024, week, 1, date, text);
 
-        // J13
         [Fact]
         public void NotesAttachToRowsOfTheSameDate()
         {
@@ -43,7 +42,6 @@ namespace Foundation.Tests
             Assert.Throws<InvalidCastException>(() => KPINotesInserter.AddStatisticsNotes(Row(("TimeInterval", 10)), Note(10, DateTime.MinValue, "x")));
         }
 
-        // J14
         [Theory]
         [InlineData("en-US")]
         [InlineData("de-DE")]
@@ -55,7 +53,6 @@ namespace Foundation.Tests
             Assert.Equal(new[] { 2, 1, 3 }, ranks.Select(r => r.StoreID));
         }
 
-        // J57
         [Fact]
         public void GridDatesRelabelledWithWeekOrPeriod()
         {

@@ -9,7 +9,6 @@ namespace Foundation.Tests
 {
     public class OptionsAndStringsTests
     {
-        // J5
         [Fact]
         public void AddSystemOptionParsesNamedSettings()
         {
@@ -90,7 +89,6 @@ namespace Foundation.Tests
             Assert.Equal("Azure", l.Login_LoginWithAzure);
         }
 
-        // J6
         [Fact]
         public void AddStringSetsPropertyByKeyIgnoringCase()
         {
@@ -110,7 +108,6 @@ namespace Foundation.Tests
             Assert.Equal("Azure", l.Login_LoginWithAzure);
         }
 
-        // J7
         [Fact]
         public void MobileCopiesProjectServerObjects()
         {

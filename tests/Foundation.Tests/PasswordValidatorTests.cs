@@ -8,7 +8,7 @@ namespace Foundation.Tests
 {
     public class PasswordValidatorTests
     {
-        // J1 + J2: hash with a fresh salt, then verify.
+        // Hash with a fresh salt, then verify.
         [Fact]
         public void EncryptThenVerify()
         {

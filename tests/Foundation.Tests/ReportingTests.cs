@@ -5,7 +5,6 @@ namespace Foundation.Tests
 {
     public class ReportingTests
     {
-        // J49
         [Fact]
         public void SourceCollectsTablesAndColumnsOnce()
         {
@@ -50,7 +49,6 @@ namespace Foundation.Tests
             Assert.Empty(kpi.Source.Tables);
         }
 
-        // J50
         [Fact]
         public void ScheduleParsesDaysAndTimes()
         {
@@ -63,7 +61,6 @@ namespace Foundation.Tests
             Assert.Equal(DateTime.MinValue, new ReportScheduleInfo(1, "n", 0, null, null, null, null, null, 0, null, null).Time1);
         }
 
-        // J51
         [Fact]
         public void DatePeriodsCompareByDatesStringOrRange()
         {

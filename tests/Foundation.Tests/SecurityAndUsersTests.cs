@@ -16,7 +16,6 @@ namespace Foundation.Tests
             return new User { UserGroup = group };
         }
 
-        // J3
         [Fact]
         public void AllowedMatchesPermissionNameOrId()
         {
@@ -35,7 +34,6 @@ namespace Foundation.Tests
             Assert.Throws<NullReferenceException>(() => new User().Allowed("Scheduler_Edit"));
         }
 
-        // J4
         [Fact]
         public void DesktopLoginIgnoresLockAndNewPasswordFlags()
         {

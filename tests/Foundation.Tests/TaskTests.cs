@@ -9,7 +9,6 @@ namespace Foundation.Tests
 {
     public class TaskTests
     {
-        // J58
         [Fact]
         public void TaskCloneIsShallow()
         {

@@ -6,7 +6,6 @@ namespace Foundation.Tests
 {
     public class WeatherTests
     {
-        // J59
         [Fact]
         public void WarningsJoinWithCommas()
         {
