@@ -225,7 +225,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                                 // Night minutes are only counted on non-Sunday days whose
                                 // day-of-week byte is a key in zone.ZoneRules. The minute-level
                                 // check itself uses the zoneRules argument, not zone.ZoneRules.
-                                mtNightWorkMinutes += IsShiftWithinZoneRule(shift, date, zoneRules); // Different computation for night work
+                                mtNightWorkMinutes += GetNightWorkMinutes(shift, date, zoneRules); // Different computation for night work
                             }
                         }
                         else if (shift.ActivityType == ActivityWorkTypes.Vacation)
@@ -309,7 +309,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
         /// that count. For example, 120 matching minutes give 60. Minutes from 1440 to 2879 wrap
         /// back into the same day by subtracting 1440. Anything at 2880 or above is not wrapped.
         /// </summary>
-        private double IsShiftWithinZoneRule(DailyMinutes shift, DateTime date, Dictionary<int,ZoneRule> zoneRules)
+        private double GetNightWorkMinutes(DailyMinutes shift, DateTime date, Dictionary<int,ZoneRule> zoneRules)
         {
             double nightworkMin = 0;
             Int32 minDay = 0;

@@ -1585,7 +1585,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                             // Start is not later than End.
                             if (totalsByDateRecord.Start == Constants.EndOfDayInMinutes && totalsByDateRecord.End == Constants.StartOfDayInMinutes)
                             {
-                                totalsByDateRecord.Start = (short)Constants.StartOfDayInMinutes;
+                                totalsByDateRecord.Start = Constants.StartOfDayInMinutes;
                             }
                             employeesPayrollMinutes.Add(totalsByDateRecord);
                         }

@@ -115,7 +115,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
         {
             double regularMinutesWorked = 0;
             double sickUnpaidMinutesWorked = 0;
-            double dailyRegularMinutes = 0;
+            double dailyOvertimeMinutesWorked = 0;
             double daily50PercentAllowanceMinutes = 0;
             double daily25PercentAllowanceMinutes = 0;
             double daily100PercentAllowanceMinutes = 0;
@@ -200,12 +200,12 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 }
             }
 
-            CalculateDailyMinutes(employee, date, dailyMinutes, zone, zoneRules, regularMinutesWorked, calculateOvertime, out dailyRegularMinutes, out daily50PercentAllowanceMinutes, out daily25PercentAllowanceMinutes, out daily100PercentAllowanceMinutes, out double totalDailyOvertimeMinutesWorked);
+            CalculateDailyMinutes(employee, date, dailyMinutes, zone, zoneRules, regularMinutesWorked, calculateOvertime, out dailyOvertimeMinutesWorked, out daily50PercentAllowanceMinutes, out daily25PercentAllowanceMinutes, out daily100PercentAllowanceMinutes, out double totalDailyOvertimeMinutesWorked);
 
             // The 25 percent out value from CalculateDailyMinutes is never raised above zero, so
             // it is replaced here by the overtime minutes that fell outside any 1.5 or 2.0 zone
             // rule. Those same minutes also feed the daily overtime total below.
-            daily25PercentAllowanceMinutes = dailyRegularMinutes;
+            daily25PercentAllowanceMinutes = dailyOvertimeMinutesWorked;
             allowance25PercentMinutes += daily25PercentAllowanceMinutes;
             allowance50PercentMinutes += daily50PercentAllowanceMinutes;
             allowance100PercentMinutes += daily100PercentAllowanceMinutes;
@@ -225,7 +225,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             // This adds the same minutes as the 25 percent allowance above, not
             // totalDailyOvertimeMinutesWorked. Overtime minutes that land in a 1.5 or 2.0 zone are
             // counted only in their allowance bucket.
-            this.dailyOvertimeMinutes += dailyRegularMinutes;
+            this.dailyOvertimeMinutes += dailyOvertimeMinutesWorked;
             this.unpaidSickMinutes += sickUnpaidMinutesWorked;
         }
 

@@ -335,9 +335,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             }
             else
             {
-                short start = shiftStart;
-                short end = shiftEnd;
-                return IsAvailableForDay(employeeAvailabilities, start, end, day, fiscalWeek);
+                return IsAvailableForDay(employeeAvailabilities, shiftStart, shiftEnd, day, fiscalWeek);
             }
         }
 
@@ -454,7 +452,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             DateTime givenShiftEnd = businessDate.AddMinutes(shift.Max(ea => ea.End).TotalMinutes);
             // Only the next business date's earliest paid, present start matters for the gap after
             // this shift.
-            List<EmployeeActivity> nextDayScheudles = schedules.Where(ea => ea.BusinessDate == businessDate.AddDays(1)).Where(ea =>
+            List<EmployeeActivity> nextDaySchedules = schedules.Where(ea => ea.BusinessDate == businessDate.AddDays(1)).Where(ea =>
             {
                 var activity = activities.FirstOrDefault(a => a.ActivityID == ea.ActivityID);
 
@@ -467,11 +465,11 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             })
                 .ToList();
             DateTime? nextDayShiftStart = null;
-            if (nextDayScheudles != null)
+            if (nextDaySchedules != null)
             {
-                if (nextDayScheudles.Count > 0)
+                if (nextDaySchedules.Count > 0)
                 {
-                    nextDayShiftStart = nextDayScheudles.Min(ea => ea.BusinessDate.Add(ea.Start));
+                    nextDayShiftStart = nextDaySchedules.Min(ea => ea.BusinessDate.Add(ea.Start));
                 }
             }
 
@@ -575,15 +573,15 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             // The run starts with the candidate day itself and then extends forward and backward
             // until the first unscheduled day. Each direction searches at most MaxConsecutiveDays
             // days, which is enough to exceed the limit.
-            List<DateTime> moreThanMax = new List<DateTime>();
-            moreThanMax.Add(businessDate);
+            List<DateTime> consecutiveDays = new List<DateTime>();
+            consecutiveDays.Add(businessDate);
 
             for (int i = 1; i <= zone.MaxConsecutiveDays.Value; i++)
             {
                 DateTime candidate = businessDate.AddDays(i);
                 if (sortedDistinctSchedules.Contains(candidate))
                 {
-                    moreThanMax.Add(candidate);
+                    consecutiveDays.Add(candidate);
                 }
                 else
                 {
@@ -596,7 +594,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 DateTime candidate = businessDate.AddDays(-i);
                 if (sortedDistinctSchedules.Contains(candidate))
                 {
-                    moreThanMax.Add(candidate);
+                    consecutiveDays.Add(candidate);
                 }
                 else
                 {
@@ -606,7 +604,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
 
             // For example, with a limit of 5, three worked days before and two after give 1 + 3 +
             // 2 = 6, which fails.
-            return moreThanMax.Count() <= zone.MaxConsecutiveDays;
+            return consecutiveDays.Count() <= zone.MaxConsecutiveDays;
         }
 
         public static bool WillBeMoreThanMax(Employee employee, ShiftExchangeItem shift, Zone zone, List<Activity> activities, List<EmployeeActivity> schedules, List<FiscalWeek> fiscalWeeks)
@@ -629,7 +627,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
 
             // The existing weekly load is paid, present minutes within the fiscal week of the
             // business date.
-            var totalHours = schedules.
+            var scheduledMinutes = schedules.
                 Where(ea => fiscalWeek.WeekStartingDate <= ea.BusinessDate && ea.BusinessDate <= fiscalWeek.WeekEndingDate).
                 Sum(ea =>
                 {
@@ -646,13 +644,13 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
 
             if (shift.Count == 0)
             {
-                return totalHours > employee.MaximumHours.Value * 60;
+                return scheduledMinutes > employee.MaximumHours.Value * 60;
             }
             else
             {
                 // The new shift adds its full span from first start to last end, with breaks
                 // included. For example, 09:00 to 17:00 adds 480 minutes.
-                return totalHours + shift.Max(ea => ea.End).TotalMinutes - shift.Min(ea => ea.Start).TotalMinutes > employee.MaximumHours.Value * 60;
+                return scheduledMinutes + shift.Max(ea => ea.End).TotalMinutes - shift.Min(ea => ea.Start).TotalMinutes > employee.MaximumHours.Value * 60;
             }
         }
 
@@ -695,7 +693,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             var fiscalWeek = fiscalWeeks.First(fw => fw.WeekStartingDate <= businessDate && businessDate <= fw.WeekEndingDate);
 
 
-            var totalHours = schedules.
+            var scheduledMinutes = schedules.
                 Where(ea => fiscalWeek.WeekStartingDate <= ea.BusinessDate && ea.BusinessDate <= fiscalWeek.WeekEndingDate).
                 Sum(ea =>
                 {
@@ -711,7 +709,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 });
             // Otherwise overtime comes from the week: existing paid, present minutes plus this
             // shift must stay at or under OvertimeThresholdByWeek × 60.
-            return totalHours + shiftTotal > zone.OvertimeThresholdByWeek * 60;
+            return scheduledMinutes + shiftTotal > zone.OvertimeThresholdByWeek * 60;
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             // then time.
             if (!WeekEndingDateTALocked && WeekStartingDateTALocked)
             {
-                taViewModels = taViewModels.Cast<TAViewModel>().Where(item => item.Date > WeekStartPayPeriodEndDate).OrderBy(item => item.Date).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).FirstName).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).LastName).ThenBy(item => item.DateTime).ToList();
+                taViewModels = taViewModels.Where(item => item.Date > WeekStartPayPeriodEndDate).OrderBy(item => item.Date).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).FirstName).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).LastName).ThenBy(item => item.DateTime).ToList();
             }
             // Exceptions exclude employees who are auto-reconciled. First throws if a view model's
             // employee is missing from employees.
@@ -403,18 +403,18 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                         }
                     }
 
-                    Boolean isClocksException = false;
+                    Boolean isAbsenceException = false;
                     for (int i = 0; i < vmShift.AbsentParts.Count; i++)
                     {
-                        TAItem taBreak = vmShift.TaShift.FirstOrDefault(ta => ta.BreakNum == i && ta.Type == 4);
-                        if (taBreak == null)
+                        TAItem taAbsence = vmShift.TaShift.FirstOrDefault(ta => ta.BreakNum == i && ta.Type == 4);
+                        if (taAbsence == null)
                         {
-                            isClocksException = true;
+                            isAbsenceException = true;
                             break;
                         }
-                        if (vmShift.AbsentParts[i].Start != null && vmShift.AbsentParts[i].End != null && (taBreak.ChangeType == 1 || taBreak.ChangeType == 2))
+                        if (vmShift.AbsentParts[i].Start != null && vmShift.AbsentParts[i].End != null && (taAbsence.ChangeType == 1 || taAbsence.ChangeType == 2))
                         {
-                            isClocksException = true;
+                            isAbsenceException = true;
                             break;
                         }
                     }
@@ -428,7 +428,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                             && Convert.ToInt16(vmShift.End.Value) == Convert.ToInt16(vmShift.ScheduledShift.Last().End.TotalMinutes)
                             && vmShift.ActivityID == null
                             && !isBreakException 
-                            && !isClocksException
+                            && !isAbsenceException
                             )
                             continue;
                     }

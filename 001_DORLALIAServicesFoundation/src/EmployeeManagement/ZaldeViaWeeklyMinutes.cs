@@ -380,9 +380,9 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
         {
             if (employeeContract != null)
             {
-                double minutesToDate = (double)employeeContract.CalculateContractBalanceForWeek(currentWeekStartDate, currentWeekEndDate, zone.ContractTypeID, contractPeriod, false);
+                double contractMinutes = (double)employeeContract.CalculateContractBalanceForWeek(currentWeekStartDate, currentWeekEndDate, zone.ContractTypeID, contractPeriod, false);
                 
-                double currentBalance = minutesWorked - minutesToDate;
+                double currentBalance = minutesWorked - contractMinutes;
 
                 runningBalance += (decimal)currentBalance;
             }

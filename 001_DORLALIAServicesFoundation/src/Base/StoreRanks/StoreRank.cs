@@ -124,8 +124,7 @@ namespace DORLALIA.Services.Foundation.Base.StoreRanks
 
         public int CompareTo(StoreRank storeRank)
         {
-            var n1 = double.Parse(this.kPIValue.ToString());
-            return n1.CompareTo(double.Parse(storeRank.KPIValue.ToString()));
+            return double.Parse(this.kPIValue.ToString()).CompareTo(double.Parse(storeRank.KPIValue.ToString()));
         }
     }
 }

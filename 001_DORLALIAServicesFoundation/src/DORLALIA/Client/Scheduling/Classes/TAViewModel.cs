@@ -1758,7 +1758,7 @@ namespace DORLALIA.Client.Scheduling.Classes
             }
             viewModel.MealPenalty = zone.MealPenalty;
             viewModel.MealWaiver = employee.MealWaiver != null ? employee.MealWaiver.Value : false;
-            viewModel.HourlyEmployee = employee.PayTypeID == 1; //hourly employee
+            viewModel.HourlyEmployee = employee.PayTypeID == PayrollTypes.Hourly;
             viewModel.AdditionalClocks = cioShift;
             viewModel.MergedShifts = mergedShiftsString;
             viewModel.CalculateReason(zone.TAGracePeriod);
@@ -1859,7 +1859,7 @@ namespace DORLALIA.Client.Scheduling.Classes
 
             if (dayOfWeek != (((int)SystemOptions.FirstDayOfWeek + 6) % 7))
             {
-                int nextDayOfWeek = (int)(dayOfWeek + 1) % 7;
+                int nextDayOfWeek = (dayOfWeek + 1) % 7;
                 nextSchFirstAct = schedule.Days[nextDayOfWeek]
                     .Where(ea => {
                         var a = Activities.FirstOrDefault(aa => aa.ActivityID == ea.ActivityID);
@@ -1986,7 +1986,7 @@ namespace DORLALIA.Client.Scheduling.Classes
                     vm.EmployeeName = emp.FirstName + " " + emp.LastName;
                 });
             }
-            return viewModels.Cast<TAViewModel>().OrderBy(item => item.Date).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).FirstName).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).LastName).ThenBy(item => item.DateTime).ToList();
+            return viewModels.OrderBy(item => item.Date).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).FirstName).ThenBy(item => employees.First(emp => emp.EmployeeID == item.EmployeeID).LastName).ThenBy(item => item.DateTime).ToList();
         }
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                     {
                         if (contract.StartDate > weekStartDate || (contract.EndDate.HasValue && contract.EndDate < weekEndDate))
                         {
-                            if ((DateTime)contract.StartDate > weekStartDate)
+                            if (contract.StartDate > weekStartDate)
                             {
                                 if (contract.StartDate.DayOfWeek != weekStartDate.DayOfWeek)
                                 {
@@ -301,10 +301,10 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             contractTotal = GetContractTotalForFiscalPeriod(contractTypeID, contractPeriod, applyMidWeekCalculation);
 
             // Get Hours between Fiscal Start and current week start - Required Hours : 
-            decimal workedMinutes = contractPerDayList.Sum(cpd => cpd.MinutesWorked) - contractTotal;
+            decimal minutesOverContract = contractPerDayList.Sum(cpd => cpd.MinutesWorked) - contractTotal;
 
             // Calculate Current Balance
-            decimal newBalance = calculatedContractBalance + workedMinutes;
+            decimal newBalance = calculatedContractBalance + minutesOverContract;
 
             if (newBalance <= 0)
             {
@@ -394,18 +394,18 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 contractPerDayList.Add(contractPerDay);
             }
 
-            decimal weekHours = 0;
+            decimal weekContractMinutes = 0;
 
             foreach (ContractPerDay cpd in contractPerDayList)
             {
                 //need contract minutes per day for current week
                 if (cpd.Date >= weekStartDate && cpd.Date <= weekEndDate)
                 {
-                    weekHours += cpd.ContractMinutesPerDay;
+                    weekContractMinutes += cpd.ContractMinutesPerDay;
                 }
             }
 
-            return Math.Round(weekHours, 0);
+            return Math.Round(weekContractMinutes, 0);
         }
     }
 
