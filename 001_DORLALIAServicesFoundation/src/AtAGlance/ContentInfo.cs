@@ -27,7 +27,7 @@ namespace DORLALIA.Services.Foundation.AtAGlance
         private string attachmentName;
         private string locations;
         private bool isCritical;
-        private bool highHAlert;
+        private bool highAlert;
         private bool hasPictures;
         private bool isDeleted;
 
@@ -375,12 +375,12 @@ namespace DORLALIA.Services.Foundation.AtAGlance
         {
             get
             {
-                return highHAlert;
+                return highAlert;
             }
 
             set
             {
-                highHAlert = value;
+                highAlert = value;
             }
         }
 

@@ -862,9 +862,9 @@ namespace DORLALIA.Services.Foundation.Common
                 adjustedSlot = 0;
             }
 
-            if (checkForAfterMidnight && adjustedSlot > 1440)
+            if (checkForAfterMidnight && adjustedSlot > Constants.EndOfDayInMinutes)
             {
-                adjustedSlot = 1440;
+                adjustedSlot = Constants.EndOfDayInMinutes;
             }
 
             return (Int16)adjustedSlot;
@@ -1077,28 +1077,28 @@ namespace DORLALIA.Services.Foundation.Common
         /// </summary>
         public static Double RoundToQuarter(Double value)
         {
-            Double weholeNumber = Math.Truncate(value);
-            Double decimalValue = value - weholeNumber;
+            Double wholeNumber = Math.Truncate(value);
+            Double decimalValue = value - wholeNumber;
 
             if (decimalValue < .125)
             {
-                return weholeNumber;
+                return wholeNumber;
             }
             else if (decimalValue < .375)
             {
-                return weholeNumber + .25;
+                return wholeNumber + .25;
             }
             else if (decimalValue < .625)
             {
-                return weholeNumber + .50;
+                return wholeNumber + .50;
             }
             else if (decimalValue < .875)
             {
-                return weholeNumber + .75;
+                return wholeNumber + .75;
             }
             else
             {
-                return weholeNumber + 1;
+                return wholeNumber + 1;
             }
         }
 

@@ -38,7 +38,7 @@ namespace DORLALIA.Services.Foundation.Common
             {
                 return closing;
             }
-            return (Int16)Math.Min(1440,closing + endThreshold.Value);            
+            return (Int16)Math.Min(Constants.EndOfDayInMinutes,closing + endThreshold.Value);            
         }
 
         public static Int16 GetMidnightClosing(Int16? endThreshold)
@@ -47,7 +47,7 @@ namespace DORLALIA.Services.Foundation.Common
             {
                 return 0;
             }
-            return (Int16) Math.Min(1440, (Int32)endThreshold);            
+            return (Int16) Math.Min(Constants.EndOfDayInMinutes, (Int32)endThreshold);            
         }
 
         public static Boolean IsMidnightData(StoreHours previousDayStoreHours, Int16? endThreshold, Int16 slot)
@@ -55,7 +55,7 @@ namespace DORLALIA.Services.Foundation.Common
             Boolean isMidnight = false;
             if (previousDayStoreHours != null && previousDayStoreHours.IsClosed==false)
             {
-                if (previousDayStoreHours.Closing == 0 || previousDayStoreHours.Closing == 1440)
+                if (previousDayStoreHours.Closing == 0 || previousDayStoreHours.Closing == Constants.EndOfDayInMinutes)
                 {
                     Int32 midnightClosing = GetMidnightClosing(endThreshold);
 

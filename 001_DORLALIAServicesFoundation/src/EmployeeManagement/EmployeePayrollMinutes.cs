@@ -958,12 +958,12 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 dateWorked = DateTime.Today;
                 // Each start is set to 1440 and each end to 0 as an inverted range. Until a value
                 // is set, GetStartTime returns 1440 and GetEndTime returns 0.
-                start = 1440;
-                end = 0;
-                vacationStart = 1440;
-                vacationEnd = 0;
-                sickStart = 1440;
-                sickEnd = 0;
+                start = Constants.EndOfDayInMinutes;
+                end = Constants.StartOfDayInMinutes;
+                vacationStart = Constants.EndOfDayInMinutes;
+                vacationEnd = Constants.StartOfDayInMinutes;
+                sickStart = Constants.EndOfDayInMinutes;
+                sickEnd = Constants.StartOfDayInMinutes;
 
                 isOTOnly = false;
 
@@ -1003,8 +1003,8 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                 npPaidMinutes = 0;
                 // Inverted initial values. If there are no slots, the method leaves start at 1440
                 // and end at 0.
-                start = 1440;
-                end = 0;
+                start = Constants.EndOfDayInMinutes;
+                end = Constants.StartOfDayInMinutes;
                 foreach (KeyValuePair<int, SlotMinuteEx> sme in slotMinutes)
                 {
                     if (sme.Key < start)
@@ -1036,7 +1036,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             /// </summary>
             public int GetStartTime()
             {
-                int earliestStart = 1440;
+                int earliestStart = Constants.EndOfDayInMinutes;
                 if (start < earliestStart)
                 {
                     earliestStart = start;

@@ -309,20 +309,20 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
         /// </summary>
         public static bool IsAvailable(List<EmployeeAvailability> employeeAvailabilities, short shiftStart, short shiftEnd, byte day, FiscalWeek fiscalWeek)
         {
-            if (shiftEnd > 1440)
+            if (shiftEnd > Constants.EndOfDayInMinutes)
             {
                 short firstDayStart = -1;
                 short firstDayEnd = -1;
                 // A start at or after 1440 lies wholly on the next day. Only the next weekday is
                 // then checked.
-                if (shiftStart < 1440)
+                if (shiftStart < Constants.EndOfDayInMinutes)
                 {
                     firstDayStart = shiftStart;
-                    firstDayEnd = 1440;
+                    firstDayEnd = Constants.EndOfDayInMinutes;
                 }
 
-                short secondDayStart = (short)Math.Max(0, shiftStart - 1440);
-                short secondDayEnd = (short)(shiftEnd - 1440);
+                short secondDayStart = (short)Math.Max(0, shiftStart - Constants.EndOfDayInMinutes);
+                short secondDayEnd = (short)(shiftEnd - Constants.EndOfDayInMinutes);
 
                 if (firstDayStart != -1)
                 {

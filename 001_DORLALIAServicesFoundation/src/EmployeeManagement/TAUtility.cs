@@ -1140,7 +1140,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
 
                 // A start and end of 1440 (midnight at the end of the day) is treated as an empty
                 // 0 to 0 item.
-                if (taShift.Start != null && taShift.End != null && taShift.Start == 1440 && taShift.End == 1440)
+                if (taShift.Start != null && taShift.End != null && taShift.Start == Constants.EndOfDayInMinutes && taShift.End == Constants.EndOfDayInMinutes)
                 {
                     taShift.Start = 0;
                     taShift.End = 0;
@@ -1252,7 +1252,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                         taBreak.Type = 1;
 
 
-                    if (taBreak.Start != null && taBreak.End != null && taBreak.Start == 1440 && taBreak.End == 1440)
+                    if (taBreak.Start != null && taBreak.End != null && taBreak.Start == Constants.EndOfDayInMinutes && taBreak.End == Constants.EndOfDayInMinutes)
                     {
                         taBreak.Start = 0;
                         taBreak.End = 0;
@@ -1336,7 +1336,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                         taItem.ChangeType = old ? (byte)2 : (byte)1;
                     }
 
-                    if (taItem.Start != null && taItem.End != null && taItem.Start == 1440 && taItem.End == 1440)
+                    if (taItem.Start != null && taItem.End != null && taItem.Start == Constants.EndOfDayInMinutes && taItem.End == Constants.EndOfDayInMinutes)
                     {
                         taItem.Start = 0;
                         taItem.End = 0;

@@ -30,9 +30,9 @@ namespace DORLALIA.Services.Foundation.Reporting
         /// </summary>
         public void Append(string name)
         {
-            string[] tables = name.Split('.');
-            string table = tables[0];
-            string column = tables[1];
+            string[] parts = name.Split('.');
+            string table = parts[0];
+            string column = parts[1];
 
             if (!this.tables.ContainsKey(table))
                 this.tables.Add(table, new SourceTable(table));

@@ -132,13 +132,13 @@ namespace DORLALIA.Services.Foundation.Reporting
             this.timesOfDay = new List<short>();
             if (!string.IsNullOrEmpty(timesOfDay))
             {
-                short dayOfWeek;
+                short timeOfDay;
                 string[] times = timesOfDay.Split(',');
                 foreach (string time in times)
                 {
-                    if (short.TryParse(time, out dayOfWeek))
+                    if (short.TryParse(time, out timeOfDay))
                     {
-                        this.timesOfDay.Add(dayOfWeek);
+                        this.timesOfDay.Add(timeOfDay);
                     }
                 }
             }

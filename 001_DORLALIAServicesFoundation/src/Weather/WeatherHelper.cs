@@ -57,8 +57,8 @@ namespace DORLALIA.Services.Foundation.Weather
             {
                 bool temperature = !this.temperature.HasValue;
                 bool feelsLike = !this.feelsLike.HasValue;
-                bool icon = String.IsNullOrEmpty(this.weatherTypeDescription);
-                bool description = String.IsNullOrEmpty(this.iconID);
+                bool description = String.IsNullOrEmpty(this.weatherTypeDescription);
+                bool icon = String.IsNullOrEmpty(this.iconID);
                 return (temperature && feelsLike && description && icon); // If all of these are null, the column is empty
             }
         }

@@ -43,16 +43,13 @@ namespace DORLALIA.Services.Foundation.Base.Currency
             this.negativePattern = 0;
             this.currencyFormat = null;
         }
-        /// <summary>
-        /// The positionPattern argument is stored as PositivePattern.
-        /// </summary>
-        public Currency(int currencyID,string currencyCode, bool isDefault, string symbol, int positionPattern, int negativePattern, string currencyFormat)
+        public Currency(int currencyID,string currencyCode, bool isDefault, string symbol, int positivePattern, int negativePattern, string currencyFormat)
         {
             this.currencyID = currencyID;
             this.currencyCode = currencyCode;
             this.isDefault = isDefault;
             this.symbol = symbol;
-            this.positivePattern = positionPattern;
+            this.positivePattern = positivePattern;
             this.negativePattern = negativePattern;
             this.currencyFormat = currencyFormat;
         }

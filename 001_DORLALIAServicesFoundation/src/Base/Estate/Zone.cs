@@ -941,8 +941,8 @@ namespace DORLALIA.Services.Foundation.Base.Estate
             this.effectiveDate = DateTime.MinValue;
             this.name = null;
 
-            this.overtimeThresholdByDay = 24;
-            this.overtimeThresholdByWeek = 168;
+            this.overtimeThresholdByDay = Constants.NullOvertimeThresholdByDay;
+            this.overtimeThresholdByWeek = Constants.NullOvertimeThresholdByWeek;
             this.overTimeMultiplier = 1;
             this.maxConsecutiveHours = 255;
             this.minHoursPerDay = 255;

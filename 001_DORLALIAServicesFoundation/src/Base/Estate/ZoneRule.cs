@@ -3,6 +3,7 @@ namespace DORLALIA.Services.Foundation.Base.Estate
 	using System;
 	using System.Collections.Generic;
     using T4TS;
+    using DORLALIA.Services.Foundation.Common;
 
 	/// <summary>
 	/// A object to represent a range of time for multiplier
@@ -122,9 +123,9 @@ namespace DORLALIA.Services.Foundation.Base.Estate
 		public ZoneRule()
 		{
 			this.zoneRuleID = -1;
-			this.start = 0;
+			this.start = Constants.StartOfDayInMinutes;
 			// This default spans the whole day in minutes, from 0 to 24 * 60 = 1440.
-			this.end = 1440; // 60(min)*24(hour), but the range is exclusive is therefor <= 1440 aka +1.
+			this.end = Constants.EndOfDayInMinutes; // 60(min)*24(hour), but the range is exclusive is therefor <= 1440 aka +1.
 			this.multiplier = 1.0;
 			this.holidayMultiplier = null;
 			this.day = System.DayOfWeek.Sunday;

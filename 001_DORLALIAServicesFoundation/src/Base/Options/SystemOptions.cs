@@ -1586,10 +1586,10 @@ namespace DORLALIA.Services.Foundation.Base.Options
                     if (value == "*")
                         break;
                     string[] storesToCheck = value.Split(',');
-                    int[] payrollExportStoress = new int[storesToCheck.Length];
+                    int[] payrollExportStores = new int[storesToCheck.Length];
                     for (int i = 0; i < storesToCheck.Length; i++)
-                        payrollExportStoress[i] = Convert.ToInt32(storesToCheck[i].Trim());
-                    this.payrollExportStores = payrollExportStoress;
+                        payrollExportStores[i] = Convert.ToInt32(storesToCheck[i].Trim());
+                    this.payrollExportStores = payrollExportStores;
                     break;
                 case "CalendarDashboard":
                     this.calendarDashboard = Boolean.Parse(value);
@@ -1726,10 +1726,10 @@ namespace DORLALIA.Services.Foundation.Base.Options
                 case "ActivitiesIDsForConversionToManagerSales":
                     // Parsed the same way as EmployeeFieldsToShowInMain. Null or empty text
                     // throws.
-                    string[] acivityIDs = value.Split(',');
-                    int[] activitiesIDsForConversionToManagerSales = new int[acivityIDs.Length];
-                    for (int i = 0; i < acivityIDs.Length; i++)
-                        activitiesIDsForConversionToManagerSales[i] = Convert.ToInt32(acivityIDs[i].Trim());
+                    string[] activityIDs = value.Split(',');
+                    int[] activitiesIDsForConversionToManagerSales = new int[activityIDs.Length];
+                    for (int i = 0; i < activityIDs.Length; i++)
+                        activitiesIDsForConversionToManagerSales[i] = Convert.ToInt32(activityIDs[i].Trim());
                     this.activitiesIDsForConversionToManagerSales = activitiesIDsForConversionToManagerSales;
                     break;
                 case "DashboardDefaultView":

@@ -18,7 +18,7 @@ namespace DORLALIA.Services.Foundation.Base.Security
 
         private string CreateSalt()
         {
-            byte[] salt = new byte[6];
+            byte[] salt = new byte[SaltLength];
             new RNGCryptoServiceProvider().GetBytes(salt);
             return Convert.ToBase64String(salt);
         }
@@ -26,8 +26,8 @@ namespace DORLALIA.Services.Foundation.Base.Security
         private string CalculateHash(HashAlgorithm hashAlgorithm, string salt, string originalPassword)
         {
             byte[] data = Encoding.UTF8.GetBytes(salt + originalPassword);
-            byte[] source = hashAlgorithm.ComputeHash(data);            
-            return Convert.ToBase64String(source);
+            byte[] hash = hashAlgorithm.ComputeHash(data);            
+            return Convert.ToBase64String(hash);
         }
 
         public string GetSalt()

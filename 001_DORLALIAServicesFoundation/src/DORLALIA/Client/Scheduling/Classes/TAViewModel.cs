@@ -312,7 +312,7 @@ namespace DORLALIA.Client.Scheduling.Classes
                 // start of 0 stays 0, which is how merged or blanked rows are marked.
                 if (end != null && end.Value == 0 && Start != null && Start.Value != 0)
                 {
-                    return 1440;
+                    return Constants.EndOfDayInMinutes;
                 }
                 return end;
             }
@@ -919,7 +919,7 @@ namespace DORLALIA.Client.Scheduling.Classes
         private string GetStartString(string startString)
         {
             // A 1440–1440 span is shown with the caller's text instead of a clock time.
-            if (Start != null && End != null && Start.Value == 1440 && End.Value == 1440)
+            if (Start != null && End != null && Start.Value == Constants.EndOfDayInMinutes && End.Value == Constants.EndOfDayInMinutes)
             {
                 return startString;
             }
@@ -931,7 +931,7 @@ namespace DORLALIA.Client.Scheduling.Classes
         }
         private string GetEndString(string endString)
         {
-            if (Start != null && End != null && Start.Value == 1440 && End.Value == 1440)
+            if (Start != null && End != null && Start.Value == Constants.EndOfDayInMinutes && End.Value == Constants.EndOfDayInMinutes)
             {
                 return endString;
             }
