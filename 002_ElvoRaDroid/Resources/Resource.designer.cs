@@ -17,7 +17,6 @@ namespace ElvoRa.Droid
             public const int ic_minus = 2131165372;
             public const int ic_plus = 2131165373;
             public const int minus = 2131165420;
-            // Renderers/GridView.cs:360 names these two by their raw ids.
             public const int tile_light = 2131165455;
             public const int tile_dark = 2131165778;
         }

@@ -72,8 +72,7 @@ namespace ElvoRa.Droid.Helpers
 
                 foreach (KeyValuePair<string, KPIDataValue> col in row.Data) //Ponerle valor a la columna actual
                 {
-                    object obj = col.Value.Value;
-                    dataTableRow[col.Key] = obj;
+                    dataTableRow[col.Key] = col.Value.Value;
                 }
 
                 var net = kpis.Where(x => x.Name == "NetSales").FirstOrDefault();
@@ -145,8 +144,8 @@ namespace ElvoRa.Droid.Helpers
                 }
             }
 
-            double roundNetSales = Convert.ToDouble(Math.Round(netSales, (int)kpi.Precision));
-            double roundNetSalesTarget = Convert.ToDouble(Math.Round(netSalesTarget, (int)kpi.Precision));
+            double roundNetSales = Math.Round(netSales, (int)kpi.Precision);
+            double roundNetSalesTarget = Math.Round(netSalesTarget, (int)kpi.Precision);
 
             if (roundNetSalesTarget == 0 || roundNetSales == roundNetSalesTarget)
             {

@@ -22,16 +22,16 @@ namespace ElvoRa.Droid.Renderers
 
         class ExtendedWebViewClient : WebViewClient
         {
-            readonly DiscussionBoardPostControl xwebView;
+            readonly DiscussionBoardPostControl control;
 
-            public ExtendedWebViewClient(DiscussionBoardPostControl webView)
+            public ExtendedWebViewClient(DiscussionBoardPostControl control)
             {
-                xwebView = webView;
+                this.control = control;
             }
 
             public override async void OnPageFinished(WebView view, string url)
             {
-                if (xwebView != null)
+                if (control != null)
                 {
                     // ContentHeight can still be 0 when OnPageFinished fires. This polls up to 10
                     // times at 100 ms each, so it waits about one second at most, then applies
@@ -43,7 +43,7 @@ namespace ElvoRa.Droid.Renderers
                         await Task.Delay(100);
                     }
 
-                    xwebView.HeightRequest = view.ContentHeight;
+                    control.HeightRequest = view.ContentHeight;
                 }
                 // The method is async void, so this base call runs only after the polling ends,
                 // not before the caller resumes.

@@ -359,7 +359,7 @@ namespace ElvoRa.Droid.Renderers
 
 			// The background drawable is chosen by tile colour, with black text on light tiles and
 			// white text otherwise.
-			textView.SetBackgroundResource(tileBox.Color == TileColor.Light ? 2131165455 : 2131165778);
+			textView.SetBackgroundResource(tileBox.Color == TileColor.Light ? Resource.Drawable.tile_light : Resource.Drawable.tile_dark);
 			textView.SetTextColor(tileBox.Color == TileColor.Light ? Android.Graphics.Color.Black : Android.Graphics.Color.White);
 			textView.Gravity = ConvertAlignment(Xamarin.Forms.TextAlignment.Center);
 			textView.Typeface = font;

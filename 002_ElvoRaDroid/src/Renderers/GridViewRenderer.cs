@@ -179,10 +179,10 @@ namespace ElvoRa.Droid.Renderers
         /// The text is laid on a straight path one text size below the cell top, so it reads like a
         /// baseline. The alignment is set on the paint, which places the text along the path.
         /// </summary>
-        private void DrawText(Canvas canvas, string text, float x, float y, Paint paint, float padding,float width, Paint.Align alingment, bool bold)
+        private void DrawText(Canvas canvas, string text, float x, float y, Paint paint, float padding,float width, Paint.Align alignment, bool bold)
         {
             paint.FakeBoldText = bold;
-            paint.TextAlign = alingment;
+            paint.TextAlign = alignment;
 
         
             var path = new Path();

@@ -351,7 +351,7 @@ namespace ElvoRa.Droid.Renderers
             var x = Extensions.PxToDip(e.Event.GetX());
             var y = Extensions.PxToDip(GetAbsoluteY(e.Event.GetY()));
 
-            scheduleControl.EmployeeTapped(Convert.ToInt32(x), Convert.ToInt32(y));
+            scheduleControl.EmployeeTapped(x, y);
             e.Handled = true;
         }
 
@@ -448,11 +448,11 @@ namespace ElvoRa.Droid.Renderers
 
         public static RelativeLayout.LayoutParams GetLayoutParameters(double left, double top, double width, double height)
         {
-            var leftDips = DipToPx(left);
-            var topDips = DipToPx(top);
+            var leftPx = DipToPx(left);
+            var topPx = DipToPx(top);
             RelativeLayout.LayoutParams layoutParams = new RelativeLayout.LayoutParams(DipToPx(width), DipToPx(height));
-            layoutParams.LeftMargin = leftDips;
-            layoutParams.TopMargin = topDips;
+            layoutParams.LeftMargin = leftPx;
+            layoutParams.TopMargin = topPx;
             return layoutParams;
         }
 

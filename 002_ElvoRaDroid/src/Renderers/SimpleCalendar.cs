@@ -156,7 +156,7 @@ namespace ElvoRa.Droid.Renderers
         /// </summary>
         private int GetWidth()
         {
-            return Width - (2 * 25);
+            return Width - (2 * margin);
         }
         /// <summary>
         /// 500 px is the preferred size, and ResolveSizeAndState lets an EXACTLY or AT_MOST spec
@@ -195,25 +195,25 @@ namespace ElvoRa.Droid.Renderers
         {
             // The width is split into 5 equal columns: one for names and four for weeks. A week
             // column is then split into 7 day cells, and a row is as tall as a day cell is wide.
-            // For example, GetWidth 1030 gives cellHeight 206, cellWidth 29 and rowHeight 29.
+            // For example, GetWidth 1030 gives columnWidth 206, cellWidth 29 and rowHeight 29.
             // Integer division means the 28 day cells (812 px) are a little narrower than the four
             // week columns (824 px).
-            int cellHeight = GetWidth() / 5;
-            int cellWidth = cellHeight / 7;
+            int columnWidth = GetWidth() / 5;
+            int cellWidth = columnWidth / 7;
             int rowHeight = cellWidth;
             // Here width is the name column width, so every header cell starts to the right of the
             // name column.
-            int width = cellHeight;
+            int width = columnWidth;
 
-            Rect week1_rect = GetRect(margin + width, margin, cellHeight, rowHeight);
-            Rect week2_rect = GetRect(cellHeight + margin + width, margin, cellHeight, rowHeight);
-            Rect week3_rect = GetRect(cellHeight * 2 + margin + width, margin, cellHeight, rowHeight);
-            Rect week4_rect = GetRect(cellHeight * 3 + margin + width, margin, cellHeight, rowHeight);
+            Rect week1_rect = GetRect(margin + width, margin, columnWidth, rowHeight);
+            Rect week2_rect = GetRect(columnWidth + margin + width, margin, columnWidth, rowHeight);
+            Rect week3_rect = GetRect(columnWidth * 2 + margin + width, margin, columnWidth, rowHeight);
+            Rect week4_rect = GetRect(columnWidth * 3 + margin + width, margin, columnWidth, rowHeight);
 
-            Rect week1_start_rect = GetRect(margin + width, margin + rowHeight, cellHeight, rowHeight);
-            Rect week2_start_rect = GetRect(cellHeight + margin + width, margin + rowHeight, cellHeight, rowHeight);
-            Rect week3_start_rect = GetRect(cellHeight * 2 + margin + width, margin + rowHeight, cellHeight, rowHeight);
-            Rect week4_start_rect = GetRect(cellHeight * 3 + margin + width, margin + rowHeight, cellHeight, rowHeight);
+            Rect week1_start_rect = GetRect(margin + width, margin + rowHeight, columnWidth, rowHeight);
+            Rect week2_start_rect = GetRect(columnWidth + margin + width, margin + rowHeight, columnWidth, rowHeight);
+            Rect week3_start_rect = GetRect(columnWidth * 2 + margin + width, margin + rowHeight, columnWidth, rowHeight);
+            Rect week4_start_rect = GetRect(columnWidth * 3 + margin + width, margin + rowHeight, columnWidth, rowHeight);
 
             Rect sun_week1_rect = GetRect(margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
             Rect mon_week1_rect = GetRect(cellWidth + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
@@ -243,7 +243,7 @@ namespace ElvoRa.Droid.Renderers
             Rect mon_week4_rect = GetRect(cellWidth * 22 + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
             Rect tue_week4_rect = GetRect(cellWidth * 23 + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
             Rect wed_week4_rect = GetRect(cellWidth * 24 + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
-            Rect thu_week4_rect = GetRect(cellWidth * margin + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
+            Rect thu_week4_rect = GetRect(cellWidth * 25 + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
             Rect fri_week4_rect = GetRect(cellWidth * 26 + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
             Rect sat_week4_rect = GetRect(cellWidth * 27 + margin + width, margin + rowHeight * 2, cellWidth, rowHeight);
 
@@ -345,8 +345,8 @@ namespace ElvoRa.Droid.Renderers
         /// </summary>
         private void DrawBody(Canvas g, Paint paint)
         {
-            int cellHeight = GetWidth() / 5;
-            int cellWidth = cellHeight / 7;
+            int columnWidth = GetWidth() / 5;
+            int cellWidth = columnWidth / 7;
             int rowHeight = cellWidth;
 
             int xOffset = margin;
@@ -356,7 +356,7 @@ namespace ElvoRa.Droid.Renderers
             {
                 // Every row is placed against week1's start date. Day offsets 0 to 27 therefore
                 // map onto the four visible weeks.
-                SimpleCalendarRow row = new SimpleCalendarRow(Items.ElementAt(i), week1, cellHeight, cellWidth, rowHeight);
+                SimpleCalendarRow row = new SimpleCalendarRow(Items.ElementAt(i), week1, columnWidth, cellWidth, rowHeight);
                 row.Draw(g, xOffset, yOffset);
                 yOffset += rowHeight;
             }
@@ -380,11 +380,11 @@ namespace ElvoRa.Droid.Renderers
                 float x = e.GetX();
                 float y = e.GetY();
 
-                int cellHeight = GetWidth() / 5;
-                int cellWidth = cellHeight / 7;
+                int columnWidth = GetWidth() / 5;
+                int cellWidth = columnWidth / 7;
 
                 int startx = margin;
-                int endx = margin + cellHeight;
+                int endx = margin + columnWidth;
 
                 // Body rows start after three header rows. This mirrors DrawBody's yOffset, using
                 // cellWidth as the row height.

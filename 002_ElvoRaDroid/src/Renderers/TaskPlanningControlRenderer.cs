@@ -163,7 +163,7 @@ namespace ElvoRa.Droid.Renderers
                     mainLayout.AddView(percentCompleteTextView);
                     
                     // A folded category takes exactly one row, the same as its categoryHeight.
-                    y += 35;
+                    y += rowHeight;
                 }
                 else
                 {

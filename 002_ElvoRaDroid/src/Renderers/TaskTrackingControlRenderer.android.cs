@@ -305,15 +305,15 @@ namespace ElvoRa.Droid.Renderers
         {
             // The header band is split into three equal strips: task name, task id and date.
             int height = headerHeight / 3;
-            int y = 0;
+            int x = 0;
             // The loop variable advances by one column width per header and is passed as the
             // horizontal offset. So the header cells, the footer cells and the body columns built
             // in AddTaskRows line up by index in Header.
             foreach(var header in Element.Header)
             {
-                var taskNameLabel = GetTextView(header.TaskName, y, 0, columnWidth, height, true);
-                var taskIdLabel = GetTextView(header.TaskID.ToString(), y, height, columnWidth, height, true);
-                var taskDateLabel = GetTextView(header.Date, y, height * 2, columnWidth, height, true);
+                var taskNameLabel = GetTextView(header.TaskName, x, 0, columnWidth, height, true);
+                var taskIdLabel = GetTextView(header.TaskID.ToString(), x, height, columnWidth, height, true);
+                var taskDateLabel = GetTextView(header.Date, x, height * 2, columnWidth, height, true);
 
                 taskNameLabel.SetBackgroundColor(headerColor);
                 taskIdLabel.SetBackgroundColor(headerColor);
@@ -322,10 +322,10 @@ namespace ElvoRa.Droid.Renderers
                 headerLayout.AddView(taskIdLabel);
                 headerLayout.AddView(taskDateLabel);
 
-                var footerLabel = GetTextView(header.TotalHoursWorkEffort, y, 0, columnWidth, footerHeight, false);
+                var footerLabel = GetTextView(header.TotalHoursWorkEffort, x, 0, columnWidth, footerHeight, false);
                 footerLayout.AddView(footerLabel);
 
-                y += columnWidth;
+                x += columnWidth;
             }
         }
 

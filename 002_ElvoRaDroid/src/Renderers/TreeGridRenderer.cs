@@ -131,7 +131,7 @@ namespace ElvoRa.Droid.Renderers
            
             leftLayout = new RelativeLayout(Context)
             {
-                LayoutParameters = new FrameLayout.LayoutParams(-2, -2)
+                LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent)
             };
 
             leftScrollView.AddView(leftLayout);
@@ -155,7 +155,7 @@ namespace ElvoRa.Droid.Renderers
             
             headerLayout = new RelativeLayout(Context)
             {
-                LayoutParameters = new FrameLayout.LayoutParams(-2, -2)
+                LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent)
             };
 
             headerScrollView.AddView(headerLayout);
@@ -175,12 +175,12 @@ namespace ElvoRa.Droid.Renderers
 
             bodyScrollView = new ScrollView(Context)
             {
-                LayoutParameters = new FrameLayout.LayoutParams(-1, -1)
+                LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
             };
            
             bodyLayout = new RelativeLayout(Context)
             {
-                LayoutParameters = new FrameLayout.LayoutParams(-2, -2)
+                LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent)
             };
 
             bodyScrollView.AddView(bodyLayout);
@@ -260,7 +260,7 @@ namespace ElvoRa.Droid.Renderers
         void FillHeader()
         {
             var x = 0;
-            var y = 0;
+            var subColumnX = 0;
             foreach (var header in Element.Header)
             {
 
@@ -275,11 +275,11 @@ namespace ElvoRa.Droid.Renderers
 
                     foreach (var groupedHeader in header.GroupedHeader)
                     {
-                        var groupedTextView = GetTextView(groupedHeader, y, rowHeight , columnWidth, rowHeight, Color.ParseColor("#939596"));
+                        var groupedTextView = GetTextView(groupedHeader, subColumnX, rowHeight , columnWidth, rowHeight, Color.ParseColor("#939596"));
                         groupedTextView.SetTextColor(Color.White);
                         headerLayout.AddView(groupedTextView);
 
-                        y += columnWidth;
+                        subColumnX += columnWidth;
                     }
 
                     x += columnWidth * groupCount;
@@ -360,7 +360,7 @@ namespace ElvoRa.Droid.Renderers
 
                     if(currentColumn % subColumnCount == 0)
                     {
-                        greyBackground = greyBackground ? false : Element.AlternateColumnColors ? true : false;
+                        greyBackground = !greyBackground && Element.AlternateColumnColors;
                     }
 
 
@@ -437,7 +437,7 @@ namespace ElvoRa.Droid.Renderers
 
                     if (currentColumn % subColumnCount == 0)
                     {
-                        greyBackground = greyBackground ? false : Element.AlternateColumnColors ? true : false;
+                        greyBackground = !greyBackground && Element.AlternateColumnColors;
                     }
 
                 }
