@@ -74,7 +74,7 @@ namespace Droid.Tests
         [Theory]
         [InlineData(true, true, 40)]
         [InlineData(false, false, 0)]
-        public void ToggleScrollView_IgnoresTouch_WhenScrollingIsOff(bool scrollingEnabled, bool handled, int scrolled)
+        public void ToggleScrollView_ScrollsUnderADrag_OnlyWhenScrollingIsOn(bool scrollingEnabled, bool handled, int scrolled)
         {
             var control = new ToggleScrollView { ScrollingEnabled = scrollingEnabled };
             var view = Render(control).View;
