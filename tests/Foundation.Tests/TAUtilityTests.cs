@@ -114,6 +114,27 @@ public class TAUtilityTests
             + $"<taItem BreakNum=\"0\" ChangeType=\"1\" Date=\"{d}\" EmployeeID=\"7\" End=\"750\" Num=\"0\" Start=\"720\" Type=\"1\"    StartClockID=\"2\" EndClockID=\"3\" /></ta>", xml);
     }
 
+    [Fact]
+    public void Process_orders_saved_breaks_by_number_so_UpdateSchedule_works_between_them()
+    {
+        TAItem Item(byte type, byte? num, short start, short end) => new() { Type = type, BreakNum = num, EmployeeID = 7, Date = LastMonday, Num = 0, Start = start, End = end };
+        var header = Item(0, null, 480, 960);
+        (header.StartClockID, header.EndClockID) = (1, 2);
+        var items = new List<TAItem> { header, Item(1, 1, 800, 815), Item(1, 0, 600, 615) };
+        var sched = new Schedule { Date = WeekStart.AddDays(-7) };
+        var all = new List<TAViewModel>();
+        var exc = new List<TAViewModel>();
+        var statuses = new List<EmployeeStatus> { new() { EmployeeStatusID = 1 } };
+        TAUtility.Process(items, Weeks(), TA.Acts(), sched, new SystemOptions(), ref all, ref exc, TA.Clocks(LastMonday, 480, 960), new List<Employee> { TA.Emp() },
+            null, false, true, false, false, LastMonday, statuses, TA.Zone());
+        var vm = Assert.Single(all);
+        vm.End = 970;
+        TAUtility.ProcessTAItems(ref all, -99, TAViewModel.SystemOptions, TA.Zone());
+        TAUtility.UpdateSchedule(TA.Acts(), all, sched, TAViewModel.SystemOptions, new ObservableCollection<Employee> { TA.Emp() }, -99, statuses, TA.Zone());
+        Assert.Equal(new[] { "1:480-600", "3:600-615", "1:615-800", "3:800-815", "1:815-970" },
+            sched.Days[1].OrderBy(e => e.Start).Select(e => $"{e.ActivityID}:{e.Start.TotalMinutes}-{e.End.TotalMinutes}"));
+    }
+
     static string[] Day(Schedule s) =>
         s.Days[(int)TA.Day.DayOfWeek].OrderBy(e => e.Start).Select(e => $"{e.ActivityID}:{e.Start.TotalMinutes}-{e.End.TotalMinutes}").ToArray();
 

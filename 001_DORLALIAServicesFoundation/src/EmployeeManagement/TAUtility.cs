@@ -46,10 +46,8 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
             {
                 List<TAItem> shift = new List<TAItem>();
                 shift.Add(ta);
-                // The sort key reads ta.BreakNum from the header, not tb, so every element gets
-                // the same key. The OrderBy therefore leaves the items in their original list
-                // order.
-                shift.AddRange(tAItems.Where(tb => (tb.EmployeeID == ta.EmployeeID && tb.Date == ta.Date && tb.Num == ta.Num && (tb.Type == 1 || tb.Type == 2 || tb.Type == 3 || tb.Type == 4))).OrderBy(tb => ta.BreakNum));
+                // The items are sorted by break number, so later steps see the breaks in order.
+                shift.AddRange(tAItems.Where(tb => (tb.EmployeeID == ta.EmployeeID && tb.Date == ta.Date && tb.Num == ta.Num && (tb.Type == 1 || tb.Type == 2 || tb.Type == 3 || tb.Type == 4))).OrderBy(tb => tb.BreakNum));
                 tarShifts.Add(shift);
             });
 
