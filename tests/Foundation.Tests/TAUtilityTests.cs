@@ -206,6 +206,20 @@ public class TAUtilityTests
         Assert.Equal("12", (string)System.Xml.Linq.XDocument.Parse(xml).Root!.Elements().First().Attribute("TaWorkerID")); // well-formed, TaWorkerID quoted
     }
 
+    [Fact]
+    public void ProcessTAItems_changes_a_break_without_touching_an_absence_of_the_same_number()
+    {
+        TAItem Item(byte type, byte? num, short start, short end) => new() { Type = type, BreakNum = num, EmployeeID = 7, Date = TA.Day, Num = 0, Start = start, End = end };
+        var header = Item(0, null, 480, 960);
+        (header.StartClockID, header.EndClockID) = (1, 2);
+        var absence = Item(4, 0, 900, 960);
+        var vms = TA.Gen(TA.Clocks(TA.Day, 480, 960), new List<List<TAItem>> { new() { header, absence, Item(1, 0, 700, 730) } }, TA.Zone());
+        Assert.Single(vms[0].Breaks).Paid = true;
+        TAUtility.ProcessTAItems(ref vms, -99, TAViewModel.SystemOptions, new Zone { TAShowPaidBreak = true });
+        Assert.Equal(((byte)4, (short?)900, (short?)960), (absence.Type, absence.Start, absence.End));
+        Assert.Equal((byte)2, vms[0].TaShift.Single(t => t.Type != 0 && t != absence).Type);
+    }
+
     [Theory]
     [InlineData("2024-03-10", "2024-03-11T13:00", false, 12, true)]  // Sunday period end + 1 day + 12 h has passed
     [InlineData("2024-03-10", "2024-03-11T11:00", false, 12, false)]

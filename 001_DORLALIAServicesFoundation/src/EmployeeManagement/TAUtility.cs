@@ -1264,9 +1264,9 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                         origBrk.Start = taBreak.Start;
                         origBrk.End = taBreak.End;
                     }
-                    // First throws if no item has this BreakNum. The match can also hit the header
-                    // or an absence that shares the BreakNum, so the null check never triggers.
-                    TAItem tempTAItem = shift.TaShift.First(ta => ta.BreakNum == taBreak.BreakNum);
+                    // First throws if no break item has this BreakNum, so the null check never
+                    // triggers. An absence that shares the BreakNum is not matched.
+                    TAItem tempTAItem = shift.TaShift.First(ta => ta.BreakNum == taBreak.BreakNum && (ta.Type == 1 || ta.Type == 2 || ta.Type == 3));
                     if (tempTAItem != null)
                     {
                         tempTAItem.ChangeType = taBreak.ChangeType;
