@@ -220,6 +220,16 @@ public class TAUtilityTests
         Assert.Equal((byte)2, vms[0].TaShift.Single(t => t.Type != 0 && t != absence).Type);
     }
 
+    [Fact]
+    public void ProcessTAItems_saves_a_shift_that_has_no_punch_list()
+    {
+        TA.Init();
+        var vms = new List<TAViewModel> { new(TA.Day, TA.Zone()) { EmployeeID = 7, Start = 480, End = 960, Breaks = new(), AbsentParts = new() } };
+        TAUtility.ProcessTAItems(ref vms, -99, TAViewModel.SystemOptions, TA.Zone());
+        var header = Assert.Single(vms[0].TaShift);
+        Assert.Equal(((short?)480, (short?)960, (byte)1), (header.Start, header.End, header.ChangeType));
+    }
+
     [Theory]
     [InlineData("2024-03-10", "2024-03-11T13:00", false, 12, true)]  // Sunday period end + 1 day + 12 h has passed
     [InlineData("2024-03-10", "2024-03-11T11:00", false, 12, false)]

@@ -1036,7 +1036,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
         /// Turns the edited view models back into TA items. Missing header, break and absence items
         /// are created with ChangeType 1. Existing items that were edited get ChangeType 2, and
         /// extra leftover items get 3. Clock punches not tied to any item are gathered into
-        /// AdditionalClockIDs. new List(shift.CioShift) throws if CioShift is null.
+        /// AdditionalClockIDs. A shift without a punch list has none.
         /// </summary>
         public static void ProcessTAItems(ref List<TAViewModel> taViewModels, int RemoveShift, DORLALIA.Services.Foundation.Base.Options.SystemOptions systemOptions, DORLALIA.Services.Foundation.Base.Estate.Zone zone)
         {
@@ -1062,7 +1062,7 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                     shift.TaShift = new List<TAItem>();
                 }
                 TAItem taShift = shift.TaShift.FirstOrDefault(ta => ta.Type == 0);
-                List<ClockInOut> tempCioShift = new List<ClockInOut>(shift.CioShift);
+                List<ClockInOut> tempCioShift = new List<ClockInOut>(shift.CioShift ?? new List<ClockInOut>());
                 bool clockOnEdited = true;
                 if (taShift == null)
                 {
