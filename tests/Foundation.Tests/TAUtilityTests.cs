@@ -154,6 +154,16 @@ public class TAUtilityTests
     }
 
     [Fact]
+    public void UpdateSchedule_replaces_a_clocked_on_call_shift_with_the_work()
+    {
+        var vms = TA.Gen(TA.Clocks(TA.Day, 470, 900), new List<EmployeeActivity> { TA.Ea(5, 480, 960) });
+        (vms[0].Start, vms[0].End) = ((short)470, (short)900);
+        TAUtility.ProcessTAItems(ref vms, -99, TAViewModel.SystemOptions, TA.Zone());
+        TAUtility.UpdateSchedule(TA.Acts(), vms, TA.Last, TAViewModel.SystemOptions, new ObservableCollection<Employee> { TA.Emp() }, -99, TAViewModel.EmployeeStatuses, TA.Zone());
+        Assert.Equal(new[] { "1:470-900" }, Day(TA.Last));
+    }
+
+    [Fact]
     public void UpdateSchedule_removes_a_zero_length_shift_and_negates_its_schedule()
     {
         var vms = TA.Gen(new List<ClockInOut>(), new List<EmployeeActivity> { TA.Ea(1, 480, 960) });

@@ -571,12 +571,11 @@ namespace DORLALIA.Services.Foundation.EmployeeManagement
                             {
                                 continue;
                             }
-                            // No schedule, or only an "OC" activity, builds the shift from
-                            // scratch. Note that the inner test compares against "ONCALL", not
-                            // "OC".
+                            // No schedule, or only an "ONCALL" activity, builds the shift from
+                            // scratch. The on-call activity is removed first.
                             if (vmShift.ScheduledShift == null
                                 || vmShift.ScheduledShift.Count == 0
-                                || (vmShift.ScheduledShift != null && vmShift.ScheduledShift.Count == 1 && Activities.First(a => a.ActivityID == vmShift.ScheduledShift[0].ActivityID).Code == "OC"))
+                                || (vmShift.ScheduledShift != null && vmShift.ScheduledShift.Count == 1 && Activities.First(a => a.ActivityID == vmShift.ScheduledShift[0].ActivityID).Code == "ONCALL"))
                             {
                                 if ((vmShift.ScheduledShift != null && vmShift.ScheduledShift.Count == 1 && Activities.First(a => a.ActivityID == vmShift.ScheduledShift[0].ActivityID).Code.ToUpper() == ("ONCALL")))
                                 {
