@@ -22,6 +22,10 @@ namespace Foundation.Tests
             Assert.Same(t.Recurrence, c.Recurrence);
             Assert.Equal("Weekly", c.RecurrenceType);
             Assert.Equal("None", new TMTask().RecurrenceType);
+
+            var done = new TMTask { Status = 2, CompletedBy = 7, Hours = 1.5, Comments = "ok", Reason = "late", StartDate = new DateTime(2024, 3, 4), EndDate = new DateTime(2024, 3, 8), AssignedTo = 9 }.Clone();
+            Assert.Equal(((byte)2, 7, (double?)1.5, "ok", "late", new DateTime(2024, 3, 4), new DateTime(2024, 3, 8), (int?)9),
+                (done.Status, done.CompletedBy, done.Hours, done.Comments, done.Reason, done.StartDate, done.EndDate, done.AssignedTo));
         }
 
         [Fact]

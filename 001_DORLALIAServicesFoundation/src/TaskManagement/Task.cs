@@ -571,10 +571,19 @@ namespace DORLALIA.Services.Foundation.TaskManagement
             // AddRange copies the references only, so editing a location object through the clone
             // also edits it in the original.
             task.taskLocations.AddRange(this.taskLocations);
+            // completion
+            task.status = this.status;
+            task.completedBy = this.completedBy;
+            task.hours = this.hours;
+            task.comments = this.comments;
 
             // post mortem
+            task.reason = this.reason;
+            task.startDate = this.startDate;
+            task.endDate = this.endDate;
             task.eventPostMortemID = this.eventPostMortemID;
             task.assignedToIDs = this.assignedToIDs;
+            task.AssignedTo = this.AssignedTo;
 
             task.tempAttachmentID = this.tempAttachmentID;
             task.attachment = this.attachment;
