@@ -20,6 +20,16 @@ namespace Foundation.Tests
             new StatisticsNote(1, 1, null, 2024, week, 1, date, text);
 
         [Fact]
+        public void StatisticKPICollectionSendsBothHalvesToTheClient()
+        {
+            var kpi = new StatisticsKPI(1, "Sales", "d", "e", "r", 2, 3, 4, 5, true, false, true, false, false, true, true);
+            var json = System.Text.Json.JsonSerializer.Serialize(new StatisticKPICollection(new List<StatisticsKPI> { kpi }, new List<StatisticsKPI>()));
+            var parsed = System.Text.Json.JsonDocument.Parse(json).RootElement;
+            Assert.Equal("Sales", parsed.GetProperty("Selected")[0].GetProperty("Name").GetString());
+            Assert.Equal(0, parsed.GetProperty("Previous").GetArrayLength());
+        }
+
+        [Fact]
         public void NotesAttachToRowsOfTheSameDate()
         {
             var d = new DateTime(2024, 3, 4);

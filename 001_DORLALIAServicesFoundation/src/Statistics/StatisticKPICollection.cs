@@ -7,10 +7,7 @@ namespace DORLALIA.Services.Foundation.Statistics
         private List<StatisticsKPI> previous;
         private List<StatisticsKPI> selected;
         public List<StatisticsKPI> Previous { get { return previous; } set { previous = value; } }
-        /// <summary>
-        /// Selected is private, so only Previous is reachable from outside this class.
-        /// </summary>
-        private List<StatisticsKPI> Selected { get { return selected; } set { selected = value; } }
+        public List<StatisticsKPI> Selected { get { return selected; } set { selected = value; } }
 
         public StatisticKPICollection()
         {
