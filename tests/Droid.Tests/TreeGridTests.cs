@@ -74,7 +74,7 @@ namespace Droid.Tests
         [Fact]
         public void GroupedHeaders_SpanTheirSubColumnsOnASecondLine_AndShadeByGroup()
         {
-            var (_, r) = Grid(new List<TreeGridHeader>
+            var (grid, r) = Grid(new List<TreeGridHeader>
                 {
                     new TreeGridHeader { ID = "A", Header = "Week 1", GroupedHeader = new List<string> { "Plan", "Actual" } },
                     new TreeGridHeader { ID = "B", Header = "Week 2", GroupedHeader = new List<string> { "Plan", "Actual" } },
@@ -93,6 +93,27 @@ namespace Droid.Tests
             Assert.Equal(new[] { 480, 720 }, week2Cells.Select(v => Ui.Frame(v).LeftMargin));
             Assert.All(week2Cells, v => Assert.Equal(Grey, v.BackgroundColor));
             Assert.Equal(1200, Ui.Frame(Ui.Text(Part(r, 3), "6")).LeftMargin);
+
+            grid.ItemsSource = new List<TreeGridRow> { Row("West", ("A", "3"), ("C", "4")) };
+            grid.Header = new List<TreeGridHeader> { new TreeGridHeader { ID = "A", Header = "Sales" }, new TreeGridHeader { ID = "B", Header = "Hours" }, new TreeGridHeader { ID = "C", Header = "Staff" } };
+            Assert.Equal(480, Ui.Frame(Ui.Text(Part(r, 3), "4")).LeftMargin);
+        }
+
+        [Fact]
+        public void HeadersWithoutSubHeaders_TakeOneColumnInAGroupedGrid()
+        {
+            var (_, r) = Grid(new List<TreeGridHeader>
+                {
+                    new TreeGridHeader { ID = "T", Header = "Total" },
+                    new TreeGridHeader { ID = "A", Header = "Week 1", GroupedHeader = new List<string> { "Plan", "Actual" } },
+                    new TreeGridHeader { ID = "B", Header = "Week 2", GroupedHeader = new List<string> { "Plan", "Actual" } },
+                },
+                Row("North", ("B", "1"), ("B", "2")));
+
+            Assert.Equal((240, 480), (Ui.Frame(Ui.Text(Part(r, 2), "Week 1")).LeftMargin, Ui.Frame(Ui.Text(Part(r, 2), "Week 1")).Width));
+            var subHeaders = Ui.All(Part(r, 2)).OfType<TextView>().Where(t => Ui.Frame(t).TopMargin == 80).ToList();
+            Assert.Equal(new[] { 240, 480, 720, 960 }, subHeaders.Select(t => Ui.Frame(t).LeftMargin));
+            Assert.Equal(new[] { 720, 960 }, new[] { "1", "2" }.Select(v => Ui.Frame(Ui.Text(Part(r, 3), v)).LeftMargin));
         }
     }
 }

@@ -104,6 +104,7 @@ namespace ElvoRa.Droid.Renderers
                 {
                     isGrouped = false;
                     headerHeight = DipToPx(40);
+                    subColumnCount = 1;
                 }
 
                 BuildControl();
@@ -267,7 +268,7 @@ namespace ElvoRa.Droid.Renderers
                 var textView = GetTextView(header.Header, x, 0, columnWidth, isGrouped?headerHeight/2:headerHeight, Color.ParseColor("#939596"));
                 textView.SetTextColor(Color.White);
 
-                if (isGrouped)
+                if (isGrouped && header.GroupedHeader != null)
                 {
                     var groupCount = header.GroupedHeader.Count;
                     textView.LayoutParameters.Width = columnWidth * groupCount;
@@ -288,6 +289,7 @@ namespace ElvoRa.Droid.Renderers
                 {
                     headerLayout.AddView(textView);
                     x += columnWidth;
+                    subColumnX += columnWidth;
                 }
 
             }
@@ -337,7 +339,7 @@ namespace ElvoRa.Droid.Renderers
                         }
                     } else
                     {
-                        for (int i = 0; i < subColumnCount; i++)
+                        for (int i = 0; i < (header.GroupedHeader?.Count ?? 1); i++)
                         {
                             if (greyBackground)
                             {
@@ -415,7 +417,7 @@ namespace ElvoRa.Droid.Renderers
                         }
                     } else
                     {
-                        for (int i = 0; i < subColumnCount; i++)
+                        for (int i = 0; i < (header.GroupedHeader?.Count ?? 1); i++)
                         {
                             if (greyBackground)
                             {
