@@ -61,6 +61,21 @@ namespace Droid.Tests
         }
 
         [Fact]
+        public void Planning_EndsABarThatRunsIntoTheNextWeekAtTheLastDay_FoldedOrNot()
+        {
+            FenbeRo.Singleton().LanguageStrings.AddString("All_Tasks", "tasks");
+            var moves = new TaskPlanningRow { CategoryName = "Moves", CategoryColor = "#FFCC00", PercentComplete = "50%", Tasks = { Task(1, "Reset", 4, 8), Task(2, "Count", 5, 5) } };
+            var control = new TaskPlanningControl { CellWidth = 100, FirstDayOfWeek = DayOfWeek.Monday, ItemsSource = new List<TaskPlanningRow> { moves } };
+            var r = Ui.Render<TaskPlanningControlRenderer>(control);
+            control.Layout(new Rectangle(0, 0, 800, 400));
+            Ui.Size(r, 1600, 800);
+
+            Assert.Equal((1070, 0, 540, 70), Frame(Ui.Text(r, "Reset"))); // Friday to Sunday
+            Ui.Tap(r, 20, 20);
+            Assert.Equal((1070, 0, 540, 70), Frame(Ui.Text(r, "2 tasks")));
+        }
+
+        [Fact]
         public void Tracking_ShowsLocationsTasksPercentCellsAndTheAverageEffortFooter_AndFoldsAParent()
         {
             var culture = CultureInfo.CurrentCulture;

@@ -147,9 +147,11 @@ namespace ElvoRa.Droid.Renderers
                     // Converts a weekday to a column index from the first day of the week, so the
                     // first day is column 0. Adding 7 keeps the left side non-negative before the
                     // modulo. With a Monday start, a Sunday is (7 + 0 - 1) % 7 = 6, the last
-                    // column. A folded category spans from its earliest start to its latest end.
+                    // column. A folded category spans from its earliest start to its latest end,
+                    // counted in days from the start, and a span past the week stops at its last
+                    // column.
                     var startDay = (7 + (byte)row.Tasks.OrderBy(t => t.StartDate).First().StartDate.DayOfWeek - (byte)Element.FirstDayOfWeek) % 7;
-                    var endDay = (7 + (byte)row.Tasks.OrderByDescending(t => t.EndDate).First().EndDate.DayOfWeek - (byte)Element.FirstDayOfWeek) % 7;
+                    var endDay = Math.Min(6, startDay + (row.Tasks.Max(t => t.EndDate).Date - row.Tasks.Min(t => t.StartDate).Date).Days);
                     float left = x + (startDay * Element.CellWidth);
                     float width = Element.CellWidth * (endDay - startDay + 1);
 
@@ -170,7 +172,7 @@ namespace ElvoRa.Droid.Renderers
                     foreach (var task in row.Tasks.OrderBy(t => t.StartDate))
                     {
                         var startDay = (7 + (byte)task.StartDate.DayOfWeek - (byte)Element.FirstDayOfWeek) % 7;
-                        var endDay = (7 + (byte)task.EndDate.DayOfWeek - (byte)Element.FirstDayOfWeek) % 7;
+                        var endDay = Math.Min(6, startDay + (task.EndDate.Date - task.StartDate.Date).Days);
                         
                         float left = x + (startDay * Element.CellWidth);
                         float width;
