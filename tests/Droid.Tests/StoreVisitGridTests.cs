@@ -64,6 +64,18 @@ namespace Droid.Tests
         }
 
         [Fact]
+        public void Grid_ColouredCellAfterAHeaderCell_DrawsTheDefaultTextColour()
+        {
+            var grid = new GridView { Data = new List<List<GridCell>> { new List<GridCell>
+                { new GridCell { Value = "Store", BackgroundColor = "#939596" }, new GridCell { Value = "Note", BackgroundColor = "#FFEEDD" } } } };
+            var canvas = new Canvas();
+            Platform.CreateRendererWithContext(grid, MainActivity.Instance).View.Draw(canvas);
+
+            Assert.Equal(new[] { Android.Graphics.Color.White, Android.Graphics.Color.Black },
+                canvas.Operations.Where(o => o.Name == "DrawTextOnPath").Select(o => o.Paint.Color));
+        }
+
+        [Fact]
         public void Grid_RowLongerThanTheFirst_EndsTheDrawingThere_AndLeavesTheSize()
         {
             var grid = new GridView

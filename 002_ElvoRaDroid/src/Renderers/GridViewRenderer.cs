@@ -116,13 +116,15 @@ namespace ElvoRa.Droid.Renderers
                                         {
                                             backPaint.Color = Xamarin.Forms.Color.FromHex(cell.BackgroundColor).ToAndroid();
                                             canvas.DrawPath(rect.ToPath(), backPaint);
-                                            // Text colour is only reset in the else branch. After
-                                            // a header cell turns it white, later coloured cells
-                                            // that are not headers keep drawing white text until
-                                            // an uncoloured cell resets it.
+                                            // Header cells draw white text, other coloured cells
+                                            // the default text colour.
                                             if (ThemeColors.IsHeaderBackground(cell.BackgroundColor))
                                             {
                                                 textPaint.Color = Android.Graphics.Color.White;
+                                            }
+                                            else
+                                            {
+                                                textPaint.Color = ThemeColors.GetDefaultTextColor().ToAndroid();
                                             }
                                         }
                                         else
