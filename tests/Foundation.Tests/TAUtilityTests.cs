@@ -114,23 +114,19 @@ public class TAUtilityTests
             + $"<taItem BreakNum=\"0\" ChangeType=\"1\" Date=\"{d}\" EmployeeID=\"7\" End=\"750\" Num=\"0\" Start=\"720\" Type=\"1\"    StartClockID=\"2\" EndClockID=\"3\" /></ta>", xml);
     }
 
+    /// <summary>A saved item of employee 7's first shift; type 0 is the shift itself, clocked by punches 1 and 2.</summary>
+    static TAItem Saved(DateTime date, byte type, byte? breakNum, short start, short end) => new()
+        { Type = type, BreakNum = breakNum, EmployeeID = 7, Date = date, Num = 0, Start = start, End = end, StartClockID = type == 0 ? 1 : null, EndClockID = type == 0 ? 2 : null };
+
     [Fact]
     public void Process_orders_saved_breaks_by_number_so_UpdateSchedule_works_between_them()
     {
-        TAItem Item(byte type, byte? num, short start, short end) => new() { Type = type, BreakNum = num, EmployeeID = 7, Date = LastMonday, Num = 0, Start = start, End = end };
-        var header = Item(0, null, 480, 960);
-        (header.StartClockID, header.EndClockID) = (1, 2);
-        var items = new List<TAItem> { header, Item(1, 1, 800, 815), Item(1, 0, 600, 615) };
-        var sched = new Schedule { Date = WeekStart.AddDays(-7) };
-        var all = new List<TAViewModel>();
-        var exc = new List<TAViewModel>();
-        var statuses = new List<EmployeeStatus> { new() { EmployeeStatusID = 1 } };
-        TAUtility.Process(items, Weeks(), TA.Acts(), sched, new SystemOptions(), ref all, ref exc, TA.Clocks(LastMonday, 480, 960), new List<Employee> { TA.Emp() },
-            null, false, true, false, false, LastMonday, statuses, TA.Zone());
-        var vm = Assert.Single(all);
-        vm.End = 970;
+        var items = new List<TAItem> { Saved(LastMonday, 0, null, 480, 960), Saved(LastMonday, 1, 1, 800, 815), Saved(LastMonday, 1, 0, 600, 615) };
+        var (_, all, _) = Run(WeekStart.AddDays(-7), 1, items, TA.Clocks(LastMonday, 480, 960), TA.Emp());
+        Assert.Single(all).End = 970;
+        var sched = new Schedule();
         TAUtility.ProcessTAItems(ref all, -99, TAViewModel.SystemOptions, TA.Zone());
-        TAUtility.UpdateSchedule(TA.Acts(), all, sched, TAViewModel.SystemOptions, new ObservableCollection<Employee> { TA.Emp() }, -99, statuses, TA.Zone());
+        TAUtility.UpdateSchedule(TA.Acts(), all, sched, TAViewModel.SystemOptions, new ObservableCollection<Employee> { TA.Emp() }, -99, TAViewModel.EmployeeStatuses, TA.Zone());
         Assert.Equal(new[] { "1:480-600", "3:600-615", "1:615-800", "3:800-815", "1:815-970" },
             sched.Days[1].OrderBy(e => e.Start).Select(e => $"{e.ActivityID}:{e.Start.TotalMinutes}-{e.End.TotalMinutes}"));
     }
@@ -219,11 +215,8 @@ public class TAUtilityTests
     [Fact]
     public void ProcessTAItems_changes_a_break_without_touching_an_absence_of_the_same_number()
     {
-        TAItem Item(byte type, byte? num, short start, short end) => new() { Type = type, BreakNum = num, EmployeeID = 7, Date = TA.Day, Num = 0, Start = start, End = end };
-        var header = Item(0, null, 480, 960);
-        (header.StartClockID, header.EndClockID) = (1, 2);
-        var absence = Item(4, 0, 900, 960);
-        var vms = TA.Gen(TA.Clocks(TA.Day, 480, 960), new List<List<TAItem>> { new() { header, absence, Item(1, 0, 700, 730) } }, TA.Zone());
+        var absence = Saved(TA.Day, 4, 0, 900, 960);
+        var vms = TA.Gen(TA.Clocks(TA.Day, 480, 960), new List<List<TAItem>> { new() { Saved(TA.Day, 0, null, 480, 960), absence, Saved(TA.Day, 1, 0, 700, 730) } }, TA.Zone());
         Assert.Single(vms[0].Breaks).Paid = true;
         TAUtility.ProcessTAItems(ref vms, -99, TAViewModel.SystemOptions, new Zone { TAShowPaidBreak = true });
         Assert.Equal(((byte)4, (short?)900, (short?)960), (absence.Type, absence.Start, absence.End));
